@@ -1,0 +1,184 @@
+#pragma warning disable 1591, 0612, 3021
+#region Designer generated code
+
+using pb = global::Google.Protobuf;
+using pbc = global::Google.Protobuf.Collections;
+using pbr = global::Google.Protobuf.Reflection;
+using scg = global::System.Collections.Generic;
+namespace Evvezo.server.protobuf.PC.Dataclass {
+
+  #region Messages
+  public sealed class ANNOUCERoomErrorToPlay : pb::IMessage<ANNOUCERoomErrorToPlay> {
+    private static readonly pb::MessageParser<ANNOUCERoomErrorToPlay> _parser = new pb::MessageParser<ANNOUCERoomErrorToPlay>(() => new ANNOUCERoomErrorToPlay());
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pb::MessageParser<ANNOUCERoomErrorToPlay> Parser { get { return _parser; } }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public static pbr::MessageDescriptor Descriptor {
+      get { return global::ama_pc_transferReflection.Descriptor.MessageTypes[32]; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    pbr::MessageDescriptor pb::IMessage.Descriptor {
+      get { return Descriptor; }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ANNOUCERoomErrorToPlay() {
+    }
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ANNOUCERoomErrorToPlay(ANNOUCERoomErrorToPlay other) : this() {
+      extra_ = other.extra_;
+      result_code_ = other.result_code_;
+      room_id_ = other.room_id_;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public ANNOUCERoomErrorToPlay Clone() {
+      return new ANNOUCERoomErrorToPlay(this);
+    }
+
+    /// <summary>Field number for the "extra" field.</summary>
+    public const int extraFieldNumber = 1;
+    private string extra_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public string extra {
+      get { return extra_; }
+      set {
+        extra_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    /// <summary>Field number for the "result_code" field.</summary>
+    public const int result_codeFieldNumber = 2;
+    private int result_code_;
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int result_code {
+      get { return result_code_; }
+      set {
+        result_code_ = value;
+      }
+    }
+
+    /// <summary>Field number for the "room_id" field.</summary>
+    public const int room_idFieldNumber = 10;
+    private string room_id_ = "";
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public string room_id {
+      get { return room_id_; }
+      set {
+        room_id_ = pb::ProtoPreconditions.CheckNotNull(value, "value");
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override bool Equals(object other) {
+      return Equals(other as ANNOUCERoomErrorToPlay);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public bool Equals(ANNOUCERoomErrorToPlay other) {
+      if (ReferenceEquals(other, null)) {
+        return false;
+      }
+      if (ReferenceEquals(other, this)) {
+        return true;
+      }
+      if (extra != other.extra) return false;
+      if (result_code != other.result_code) return false;
+      if (room_id != other.room_id) return false;
+      return true;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override int GetHashCode() {
+      int hash = 1;
+      if (extra.Length != 0) hash ^= extra.GetHashCode();
+      if (result_code != 0) hash ^= result_code.GetHashCode();
+      if (room_id.Length != 0) hash ^= room_id.GetHashCode();
+      return hash;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public override string ToString() {
+      return pb::JsonFormatter.ToDiagnosticString(this);
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void WriteTo(pb::CodedOutputStream output) {
+      if (extra.Length != 0) {
+        output.WriteRawTag(10);
+        output.WriteString(extra);
+      }
+      if (result_code != 0) {
+        output.WriteRawTag(16);
+        output.WriteInt32(result_code);
+      }
+      if (room_id.Length != 0) {
+        output.WriteRawTag(82);
+        output.WriteString(room_id);
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public int CalculateSize() {
+      int size = 0;
+      if (extra.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(extra);
+      }
+      if (result_code != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeInt32Size(result_code);
+      }
+      if (room_id.Length != 0) {
+        size += 1 + pb::CodedOutputStream.ComputeStringSize(room_id);
+      }
+      return size;
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(ANNOUCERoomErrorToPlay other) {
+      if (other == null) {
+        return;
+      }
+      if (other.extra.Length != 0) {
+        extra = other.extra;
+      }
+      if (other.result_code != 0) {
+        result_code = other.result_code;
+      }
+      if (other.room_id.Length != 0) {
+        room_id = other.room_id;
+      }
+    }
+
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+    public void MergeFrom(pb::CodedInputStream input) {
+      uint tag;
+      while ((tag = input.ReadTag()) != 0) {
+      switch(tag) {
+          default:
+            input.SkipLastField();
+            break;
+          case 10: {
+            extra = input.ReadString();
+            break;
+          }
+          case 16: {
+            result_code = input.ReadInt32();
+            break;
+          }
+          case 82: {
+            room_id = input.ReadString();
+            break;
+          }
+        }
+      }
+    }
+
+  }
+
+  #endregion
+
+}
+
+#endregion Designer generated code

@@ -1,0 +1,6 @@
+/// <summary>
+/// Plain class, not a component, with no members.
+/// </summary>
+public class GeneralSharingiOSBridge {
+
+}

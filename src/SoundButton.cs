@@ -1,0 +1,15 @@
+using PianoChallenges;
+using UnityEngine;
+
+
+
+public class SoundButton : MonoBehaviour {
+
+    void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}

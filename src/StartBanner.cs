@@ -1,0 +1,13 @@
+using Framework.Utils;
+using UnityEngine;
+
+public class StartBanner : MonoBehaviour {
+
+    void Start () {
+		
+	}
+	
+	void Update () {
+		
+	}
+}
