@@ -1,4 +1,3 @@
-using Framework.Utils;
 using UnityEngine;
 
 public class StartBanner : MonoBehaviour {

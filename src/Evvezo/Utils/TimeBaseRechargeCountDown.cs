@@ -1,7 +1,3 @@
-using JsonFx.Json;
-using PianoChallenges;
-using Framework.Logger;
-using Framework.Storage;
 using UnityEngine;
 
 

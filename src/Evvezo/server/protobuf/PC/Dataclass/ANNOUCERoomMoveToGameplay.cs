@@ -15,7 +15,7 @@ namespace Evvezo.server.protobuf.PC.Dataclass {
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
     public static pbr::MessageDescriptor Descriptor {
-      get { return global::ama_pc_transferReflection.Descriptor.MessageTypes[30]; }
+      get { return global::Evvezo.server.protobuf.PC.Dataclass.ama_pc_transferReflection.Descriptor.MessageTypes[30]; }
     }
 
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
