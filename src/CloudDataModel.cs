@@ -3,7 +3,6 @@ using MiniJSON;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.Networking;
 
 [Serializable]
 public class CloudDataModel

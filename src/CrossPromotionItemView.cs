@@ -15,13 +15,13 @@ public class CrossPromotionItemView : MonoBehaviour
 	/// </summary>
 	private void OnEnable()
 	{
-	    Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LanguageChanged, OnLanguageChanged);
+	    SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LanguageChanged, OnLanguageChanged);
 		Randomize();
 	}
 
 	private void OnDisable()
 	{
-	    Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LanguageChanged, OnLanguageChanged);
+	    SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LanguageChanged, OnLanguageChanged);
 	}
 
 	private void OnLanguageChanged(Message msg)

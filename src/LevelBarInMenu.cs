@@ -19,8 +19,8 @@ public class LevelBarInMenu : MonoBehaviour
     {
         // These subscriptions are undone in OnDisable, so a hidden bar gets no messages; the
         // refresh right after draws the bar before any message arrives.
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.ExpIncreased, OnExpIncreased);
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, RefeshInfo);
+        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.ExpIncreased, OnExpIncreased);
+        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, RefeshInfo);
 
         RefeshInfo();
     }
@@ -62,8 +62,8 @@ public class LevelBarInMenu : MonoBehaviour
 
     void OnDisable()
     {
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.ExpIncreased, OnExpIncreased);
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, RefeshInfo);
+        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.ExpIncreased, OnExpIncreased);
+        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, RefeshInfo);
     }
 
     void OnExpIncreased(Message msg)

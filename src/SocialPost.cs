@@ -64,9 +64,9 @@ public class SocialPost : MonoBehaviour
     /// </summary>
     public void ShareProgress(string status)
     {
-        if (Evvezo.Utils.SingletonMono<FacebookManager>.Instance.IsLogin())
+        if (SingletonMono<FacebookManager>.Instance.IsLogin())
         {
-            if (Evvezo.Utils.SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
+            if (SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
             {
                 ShareScreen(status);
             }
@@ -87,10 +87,10 @@ public class SocialPost : MonoBehaviour
         string status = message;
         // Re-checks login and permission because the request can be declined; either failing ends
         // the process.
-        Evvezo.Utils.SingletonMono<FacebookManager>.Instance.RequestPublishAction(new Action<CallbackFromFacebook>((res2) =>
+        SingletonMono<FacebookManager>.Instance.RequestPublishAction(new Action<CallbackFromFacebook>((res2) =>
         {
-            bool isLogined = Evvezo.Utils.SingletonMono<FacebookManager>.Instance.IsLogin();
-            if (isLogined && Evvezo.Utils.SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
+            bool isLogined = SingletonMono<FacebookManager>.Instance.IsLogin();
+            if (isLogined && SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
             {
                 ShareScreen(status);
             }
@@ -104,7 +104,7 @@ public class SocialPost : MonoBehaviour
     void ShareScreen(string status)
     {
         // EndProcess runs whatever the result, so sharing is enabled again.
-        Evvezo.Utils.SingletonMono<FacebookManager>.Instance.ShareFeedWithScreenShot(status, screenShot, new Action<bool>((shareRusult) =>
+        SingletonMono<FacebookManager>.Instance.ShareFeedWithScreenShot(status, screenShot, new Action<bool>((shareRusult) =>
         {
             EndProcess();
         }), 1);

@@ -203,7 +203,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
             return true;
 
         // Not your friend -> just add your own record and don't send any request to server
-        if (!Evvezo.Utils.SingletonMono<FacebookManager>.Instance.HasFriends)
+        if (!SingletonMono<FacebookManager>.Instance.HasFriends)
         {
             if (leaderboard == null)
             {
@@ -221,7 +221,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
         var dictionary = new Dictionary<string, object>()
         {
             { "songId", songId },
-            { "friends", Evvezo.Utils.SingletonMono<FacebookManager>.Instance.Friends }
+            { "friends", SingletonMono<FacebookManager>.Instance.Friends }
         };
 
         PianoChallenges.Utils.CallParseFunction("GetFriendSongRecords", dictionary, (task) =>
@@ -271,7 +271,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
         this.leaderboards = new Dictionary<string, SongLeaderboard>();
 
         // Without friends the dictionary stays empty and no request is sent.
-        if (!Evvezo.Utils.SingletonMono<FacebookManager>.Instance.HasFriends)
+        if (!SingletonMono<FacebookManager>.Instance.HasFriends)
         {
             return !this.loading;
         }
@@ -280,7 +280,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
         this.loading = true;
         var dictionary = new Dictionary<string, object>()
         {
-            { "friends", Evvezo.Utils.SingletonMono<FacebookManager>.Instance.Friends }
+            { "friends", SingletonMono<FacebookManager>.Instance.Friends }
         };
         PianoChallenges.Utils.CallParseFunction("GetFriendSongLeaderboards", dictionary, (task) =>
         {

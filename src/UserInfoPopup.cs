@@ -80,16 +80,16 @@ public class UserInfoPopup : SSController
         lblUserName.text = string.Empty;
 
         // Undone in OnDisable, so each enable leaves exactly one handler per message.
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinished);
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
+        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinished);
+        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
 
         this.RefreshInstructions();
     }
 
     public override void OnDisable()
     {
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinished);
-        Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
+        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinished);
+        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
     }
     private void RefreshInstructions()
     {

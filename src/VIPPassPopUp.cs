@@ -30,9 +30,9 @@ public class VIPPassPopUp : SSController
         InitUI();
         // Each subscription is undone in OnDisable. Keep both lists matched so that no handler
         // outlives the popup.
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.PurchaseFailed, OnProductPurchasedFailed);
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.ProductPurchased, OnProductPurchased);
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.OnCompletedRestoreApple, OncompletedRestore);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.PurchaseFailed, OnProductPurchasedFailed);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.ProductPurchased, OnProductPurchased);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Subscribe(MessageBusType.OnCompletedRestoreApple, OncompletedRestore);
 
         // The restore section is shown only on iOS.
         restoreVIPPassSection.SetActive(Application.platform == RuntimePlatform.IPhonePlayer);
@@ -41,9 +41,9 @@ public class VIPPassPopUp : SSController
     public override void OnDisable()
     {
         base.OnDisable();
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.PurchaseFailed, OnProductPurchasedFailed);
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.ProductPurchased, OnProductPurchased);
-        Evvezo.Utils.SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.OnCompletedRestoreApple, OncompletedRestore);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.PurchaseFailed, OnProductPurchasedFailed);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.ProductPurchased, OnProductPurchased);
+        SingletonMono<Evvezo.Utils.MessageBus.MessageBus>.Instance.Unsubscribe(MessageBusType.OnCompletedRestoreApple, OncompletedRestore);
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Evvezo.PianoChallenge;
 using UnityEngine;
 using Xunit;
 
@@ -14,6 +15,14 @@ namespace Game.Tests
         {
             Host.Reset();
             Application.persistentDataPath = Directory.CreateTempSubdirectory("game-test").FullName;
+        }
+
+        /// <summary>The player's start: the GameManager object and its first frame.</summary>
+        protected static GameManager StartGame()
+        {
+            GameManager game = new GameObject("GameManager").AddComponent<GameManager>();
+            Host.Step();
+            return game;
         }
 
         public void Dispose()

@@ -148,6 +148,12 @@ namespace UnityEngine
 
         public Transform transform { get { return (Transform)components[0]; } }
 
+        /// <summary>The first active object of that name, or null.</summary>
+        public static GameObject Find(string name)
+        {
+            return Host.objects.Find(go => go.name == name && go.activeInHierarchy);
+        }
+
         public GameObject gameObject { get { return this; } }
 
         public bool activeSelf { get { return active; } }

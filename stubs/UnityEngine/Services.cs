@@ -67,6 +67,7 @@ namespace UnityEngine
             quitRequested = false;
             openedURLs.Clear();
             internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+            PlayerPrefs.Forget();
         }
 
         internal static void Log(string message, string stackTrace, LogType type)
@@ -139,6 +140,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Drops what was not saved; the next read loads the file again.</summary>
+        internal static void Forget()
+        {
+            values = null;
+        }
+
         public static int GetInt(string key, int defaultValue = 0)
         {
             return Values.TryGetValue(key, out object v) && (v is long || v is int) ? Convert.ToInt32(v) : defaultValue;
@@ -173,7 +180,7 @@ namespace UnityEngine
     /// <summary>Unity's rules: public and [SerializeField] fields of [Serializable] types, no properties, no dictionaries.</summary>
     public static class JsonUtility
     {
-        static readonly JsonSerializerSettings settings = new JsonSerializerSettings { ContractResolver = new FieldResolver() };
+        static readonly JsonSerializerSettings settings = new JsonSerializerSettings { ContractResolver = new FieldResolver(), ObjectCreationHandling = ObjectCreationHandling.Replace };
 
         class FieldResolver : DefaultContractResolver
         {

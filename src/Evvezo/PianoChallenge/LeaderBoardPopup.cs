@@ -48,14 +48,14 @@ namespace Evvezo.PianoChallenge
             base.OnEnable();
             // Subscriptions are removed in OnDisable, so these handlers only run while the popup
             // is enabled.
-            Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
-            Evvezo.Utils.SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinshed);
+            SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
+            SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinshed);
         }
 
         public override void OnDisable()
         {
-            Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
-            Evvezo.Utils.SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinshed);
+            SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
+            SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinshed);
             base.OnDisable();
         }
 

@@ -2,12 +2,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using JsonFx.Json;
 using Evvezo.Utils;
 using Evvezo.Utils.MessageBus;
 using UnityEngine;
 using Parse;
-using Evvezo.SongDatabase;
 using MovementEffects;
 
 namespace Evvezo.PianoChallenge
