@@ -114,3 +114,124 @@ namespace Game.Tests
         }
     }
 }
+
+namespace Game.Tests
+{
+    public class ProfileTests : EngineTest
+    {
+        [Fact]
+        public void ANewProfileStartsFullAndItsChangesAreAnnounced()
+        {
+            StartGame();
+            ProfileHelper profile = ProfileHelper.Instance;
+            Assert.Equal(profile.MaxLife, profile.CurrentLife);
+            Assert.Equal(20, profile.CurrentDiamond);
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { profile.BoosterProtector, profile.BoosterSlowMotion, profile.BoosterNistro });
+
+            var heard = new List<MessageBusType>();
+            MessageBus.Instance.Subscribe(MessageBusType.DiamondChanged, m => heard.Add(m.messageType));
+            MessageBus.Instance.Subscribe(MessageBusType.LifeChanged, m => heard.Add(m.messageType));
+            profile.CurrentDiamond = 25;
+            profile.CurrentLife = 2;
+            profile.CurrentLife = 2;
+            Assert.Equal(new[] { MessageBusType.DiamondChanged, MessageBusType.LifeChanged }, heard);
+
+            Assert.True(profile.OnUseBooster(BoosterType.PROTECTOR));
+            Assert.False(profile.OnUseBooster(BoosterType.PROTECTOR));
+            Assert.Equal(0, profile.BoosterProtector);
+        }
+
+        [Fact]
+        public void ExpLevelsUpOneLevelACallByTheLevelTableAndUnlocksTutorials()
+        {
+            StartGame();
+            ProfileHelper profile = ProfileHelper.Instance;
+            ConfigUserLevel table = GameManager.Instance.configUserLevel;
+            Assert.Equal(BoosterType.NONE, profile.NeedShowTutorial());
+
+            Assert.Equal(new List<int> { 2 }, profile.AddExpForUser(120, table));
+            Assert.Equal(120, profile.TotalExp);
+            // Enough for several levels still gives one, and the exp stops below the next.
+            Assert.Equal(new List<int> { 3 }, profile.AddExpForUser(1000, table));
+            Assert.Equal(3, profile.Level);
+            Assert.Equal(table.GetConfigUserByLevel(4).EXPInTotal - 1, profile.TotalExp);
+
+            Assert.Equal(BoosterType.PROTECTOR, profile.NeedShowTutorial());
+            profile.IsTutorialBoosterProtector = true;
+            Assert.Equal(BoosterType.NONE, profile.NeedShowTutorial());
+            Assert.Equal(10, table.GetLevelMax());
+        }
+
+        [Fact]
+        public void ChangedDataIsSavedOnTheSlowUpdateAndReadsBack()
+        {
+            StartGame();
+            ProfileHelper.Instance.CurrentLife = 2;
+            Host.Run(GameManager.Instance.GameConfigs.timeSyncData + 1f, 0.5f);
+
+            Host.Reset();
+            StartGame();
+            Assert.Equal(2, ProfileHelper.Instance.CurrentLife);
+        }
+    }
+
+    public class SettingsAndSavesTests : EngineTest
+    {
+        [Serializable]
+        public class Saved
+        {
+            public int diamonds = 7;
+            public List<string> songs = new List<string>();
+        }
+
+        [Fact]
+        public void EventFlagsAndTheGraphicsOptionSurviveARestart()
+        {
+            EventManager.Instance.SocialNotifiable = false;
+            new Option().HDGraphicOn = true;
+
+            Host.Reset();
+            var events = (EventManager)Activator.CreateInstance(typeof(EventManager), true);
+            Assert.False(events.SocialNotifiable);
+            Assert.True(events.IapNotifiable);
+            Assert.True(new Option().HDGraphicOn);
+        }
+
+        [Fact]
+        public void GenericSaveLoadReadsBackWhatItWroteAndMakesANewObjectForAMissingFile()
+        {
+            GenericSaveLoad.SaveObjectToFile(new Saved { diamonds = 12, songs = { "song_ode" } }, "saved.dat");
+            Saved loaded = GenericSaveLoad.LoadObjectFromFile<Saved>("saved.dat");
+            Assert.Equal(12, loaded.diamonds);
+            Assert.Equal(new[] { "song_ode" }, loaded.songs);
+            Assert.Equal(7, GenericSaveLoad.LoadObjectFromFile<Saved>("missing.dat").diamonds);
+
+            GenericSaveLoad.SaveTextToFile("\"C major\"", "text.dat");
+            Assert.Equal("C major", GenericSaveLoad.LoadTextFromFile("text.dat"));
+            Assert.Equal(string.Empty, GenericSaveLoad.LoadTextFromFile("missing.dat"));
+        }
+
+        [Fact]
+        public void FirebaseCountersAreSavedOnPauseAndReadBackOnTheNextStart()
+        {
+            FirebaseHelper.Instance.GetType();
+            Host.Step();
+            FirebaseHelper.IncreaseSongStarts();
+            FirebaseHelper.IncreaseSongStarts();
+            Host.Pause(true);
+            Assert.Contains("\"songStarts\":2", SavedProfile());
+
+            Host.Reset();
+            FirebaseHelper.Instance.GetType();
+            Host.Step();
+            FirebaseHelper.IncreaseSongStarts();
+            Host.Pause(true);
+            Assert.Contains("\"songStarts\":3", SavedProfile());
+        }
+
+        static string SavedProfile()
+        {
+            return FileUtilities.DecodeData(System.Text.Encoding.UTF8.GetString(FileUtilities.LoadFile("firebaseprofile.dat", false)));
+        }
+    }
+}
