@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Evvezo.PianoChallenge;
 using UnityEngine;
 using Xunit;
@@ -13,8 +14,27 @@ namespace Game.Tests
     {
         protected EngineTest()
         {
-            Host.Reset();
+            Restart();
             Application.persistentDataPath = Directory.CreateTempSubdirectory("game-test").FullName;
+        }
+
+        /// <summary>
+        /// The app ends and starts again on the same data: the engine restarts and the game's static
+        /// singletons are made anew.
+        /// </summary>
+        protected static void Restart()
+        {
+            Host.Reset();
+            foreach (Type type in typeof(GameManager).Assembly.GetTypes())
+            {
+                if (type.ContainsGenericParameters)
+                    continue;
+                FieldInfo instance = type.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic);
+                if (instance != null && !instance.IsInitOnly)
+                    instance.SetValue(null, null);
+                if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
+                    type.BaseType.GetField("singleton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            }
         }
 
         /// <summary>The player's start: the GameManager object and its first frame.</summary>
@@ -23,6 +43,23 @@ namespace Game.Tests
             GameManager game = new GameObject("GameManager").AddComponent<GameManager>();
             Host.Step();
             return game;
+        }
+
+        /// <summary>Sets what the scene would have set on a private serialized field.</summary>
+        protected static void SetField(object target, string field, object value)
+        {
+            target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        protected static T GetField<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        protected static T Scene<T>(string name) where T : Component
+        {
+            GameObject go = GameObject.Find(name);
+            return go == null ? null : go.GetComponent<T>();
         }
 
         public void Dispose()

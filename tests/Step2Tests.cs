@@ -21,7 +21,7 @@ namespace Game.Tests
             Assert.Equal(20, ProfileHelper.Instance.CurrentDiamond);
             ProfileHelper.Instance.CurrentDiamond = 55;
 
-            Host.Reset();
+            Restart();
             StartGame();
             Assert.Equal(55, ProfileHelper.Instance.CurrentDiamond);
         }
@@ -169,7 +169,7 @@ namespace Game.Tests
             ProfileHelper.Instance.CurrentLife = 2;
             Host.Run(GameManager.Instance.GameConfigs.timeSyncData + 1f, 0.5f);
 
-            Host.Reset();
+            Restart();
             StartGame();
             Assert.Equal(2, ProfileHelper.Instance.CurrentLife);
         }
@@ -190,10 +190,9 @@ namespace Game.Tests
             EventManager.Instance.SocialNotifiable = false;
             new Option().HDGraphicOn = true;
 
-            Host.Reset();
-            var events = (EventManager)Activator.CreateInstance(typeof(EventManager), true);
-            Assert.False(events.SocialNotifiable);
-            Assert.True(events.IapNotifiable);
+            Restart();
+            Assert.False(EventManager.Instance.SocialNotifiable);
+            Assert.True(EventManager.Instance.IapNotifiable);
             Assert.True(new Option().HDGraphicOn);
         }
 
@@ -221,7 +220,7 @@ namespace Game.Tests
             Host.Pause(true);
             Assert.Contains("\"songStarts\":2", SavedProfile());
 
-            Host.Reset();
+            Restart();
             FirebaseHelper.Instance.GetType();
             Host.Step();
             FirebaseHelper.IncreaseSongStarts();

@@ -11,7 +11,7 @@ namespace UnityEngine
     {
         internal bool destroyed;
 
-        public string name { get; set; }
+        public virtual string name { get; set; }
 
         static bool IsNull(Object o)
         {
@@ -297,7 +297,14 @@ namespace UnityEngine
         public GameObject gameObject
         {
             get { return owner; }
-            internal set { owner = value; name = value.name; }
+            internal set { owner = value; }
+        }
+
+        /// <summary>A component's name is its object's.</summary>
+        public override string name
+        {
+            get { return owner.name; }
+            set { owner.name = value; }
         }
 
         public Transform transform { get { return owner.transform; } }
@@ -424,6 +431,12 @@ namespace UnityEngine
         public Transform GetChild(int index)
         {
             return children[index];
+        }
+
+        /// <summary>The child of that name, or null.</summary>
+        public Transform Find(string name)
+        {
+            return children.Find(child => child.name == name);
         }
 
         public void SetParent(Transform parent)

@@ -1,6 +1,5 @@
 using DG.Tweening;
 using UnityEngine;
-using MEC;
 
 namespace Evvezo.PianoChallenge
 {

@@ -1,7 +1,6 @@
 using System;
 using DG.Tweening;
 using UnityEngine;
-using MEC;
 
 namespace Evvezo.PianoChallenge
 {

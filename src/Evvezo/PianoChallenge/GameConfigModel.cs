@@ -13,6 +13,7 @@ namespace Evvezo.PianoChallenge
         public float timeSyncData;
         public int maxLifeGuestUser;
         public int maxLifeLinkedUser;
+        public int lifeRechargeSeconds;
         public List<int> boosterUnlockLevel;
 
         public List<int> dailyrewardDiamonds;

@@ -10,6 +10,8 @@ namespace Evvezo.PianoChallenge
     /// </summary>
     public class GameManager : SingletonMono<GameManager>
     {
+        private const string LAUNCHED = "Launched";
+
         public GameConfigModel GameConfigs { get; private set; }
 
         public StoreDataModel StoreData { get; private set; }
@@ -38,7 +40,40 @@ namespace Evvezo.PianoChallenge
             ABTestManager.Instance.Initialize();
             CrossPromotionManager.Instance.Init(GameConfigs.crossPromotions);
             AudioManager.Instance.Initialize();
+            DailyRewardManager.Instance.Init();
             SceneManager.Instance.OpenScene(Scenes.HomeUI, GroupHomeSceneType.SongList);
+
+            // The first launch offers the first reward; later ones check today's reward and offers.
+            if (PlayerPrefs.GetInt(LAUNCHED) == 0)
+            {
+                PlayerPrefs.SetInt(LAUNCHED, 1);
+                PlayerPrefs.Save();
+                DailyRewardManager.Instance.IsFirstTime = true;
+                DailyRewardManager.Instance.CheckFirstReward();
+            }
+            else
+            {
+                DailyRewardManager.Instance.CheckToday();
+            }
+            if (!string.IsNullOrEmpty(GameConfigs.updatePrompt))
+                SceneManager.Instance.OpenPopup(Scenes.UpdatePopup, null);
+        }
+
+        /// <summary>
+        /// Hands the pause and the resume to the managers that act on them.
+        /// </summary>
+        void OnApplicationPause(bool pause)
+        {
+            if (pause)
+            {
+                DailyRewardManager.Instance.OnAppPause();
+                Singleton<NotificationManager>.Instance.OnAppPause();
+            }
+            else
+            {
+                DailyRewardManager.Instance.OnAppResume();
+                Singleton<NotificationManager>.Instance.OnAppResume();
+            }
         }
     }
 }

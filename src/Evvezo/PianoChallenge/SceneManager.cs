@@ -19,6 +19,12 @@ namespace Evvezo.PianoChallenge
         {
             { Scenes.SplashScreen, typeof(LoadingSceneController) },
             { Scenes.HomeUI, typeof(SwichMenuController) },
+            { Scenes.DailyRewardPopUp, typeof(DailyRewardPopUp) },
+            { Scenes.DailyDiscountPopup, typeof(DailyDiscountPopup) },
+            { Scenes.DailyFreeSongPopup, typeof(DailyFreeSongPopup) },
+            { Scenes.InternetWarningPopup, typeof(InternetWarningPopup) },
+            { Scenes.ExitPopup, typeof(ExitPopup) },
+            { Scenes.UpdatePopup, typeof(UpdatePopup) },
         };
 
         [SerializeField]
