@@ -199,10 +199,10 @@ namespace Game.Tests
         [Fact]
         public void GenericSaveLoadReadsBackWhatItWroteAndMakesANewObjectForAMissingFile()
         {
-            GenericSaveLoad.SaveObjectToFile(new Saved { diamonds = 12, songs = { "song_ode" } }, "saved.dat");
+            GenericSaveLoad.SaveObjectToFile(new Saved { diamonds = 12, songs = { "ode" } }, "saved.dat");
             Saved loaded = GenericSaveLoad.LoadObjectFromFile<Saved>("saved.dat");
             Assert.Equal(12, loaded.diamonds);
-            Assert.Equal(new[] { "song_ode" }, loaded.songs);
+            Assert.Equal(new[] { "ode" }, loaded.songs);
             Assert.Equal(7, GenericSaveLoad.LoadObjectFromFile<Saved>("missing.dat").diamonds);
 
             GenericSaveLoad.SaveTextToFile("\"C major\"", "text.dat");
