@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using Evvezo.Utils.MessageBus;
 using Evvezo.Utils;
-using UnityEngine.UI;
 using Evvezo.PianoChallenge;
 
 /// <summary>

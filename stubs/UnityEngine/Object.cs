@@ -209,6 +209,7 @@ namespace UnityEngine
             path.Add(type);
             SceneData.Bind(c, path);
             path.Remove(type);
+            Host.RunPreparers(c);
             if (c is Behaviour b && activeInHierarchy)
             {
                 b.Activate();

@@ -44,6 +44,16 @@ namespace Evvezo.PianoChallenge
     }
 
     /// <summary>
+    /// The VIP pass products, numbered as GameConfigs.iap_values and the billing prices list the
+    /// store's products.
+    /// </summary>
+    public enum StorePackage
+    {
+        VIPPassWeek = 4,
+        VIPPassMonth = 5
+    }
+
+    /// <summary>
     /// A duet note of a level; only named by the level data's duet dictionaries.
     /// </summary>
     public class PTDuetNote

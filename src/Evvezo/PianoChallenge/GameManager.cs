@@ -1,4 +1,5 @@
 using Evvezo.Utils;
+using Evvezo.Utils.MessageBus;
 using ProjectConstants;
 using UnityEngine;
 
@@ -40,6 +41,9 @@ namespace Evvezo.PianoChallenge
             ABTestManager.Instance.Initialize();
             CrossPromotionManager.Instance.Init(GameConfigs.crossPromotions);
             AudioManager.Instance.Initialize();
+            AdHelper.Instance.Initialize();
+            IAPManager.Instance.onPurchased += package => MessageBus.Annouce(new Message(MessageBusType.ProductPurchased, (StorePackage)package));
+            IAPManager.Instance.onPurchaseFailed += package => MessageBus.Annouce(new Message(MessageBusType.PurchaseFailed, (StorePackage)package));
             DailyRewardManager.Instance.Init();
             SceneManager.Instance.OpenScene(Scenes.HomeUI, GroupHomeSceneType.SongList);
 

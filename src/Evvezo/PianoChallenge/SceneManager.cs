@@ -25,6 +25,11 @@ namespace Evvezo.PianoChallenge
             { Scenes.InternetWarningPopup, typeof(InternetWarningPopup) },
             { Scenes.ExitPopup, typeof(ExitPopup) },
             { Scenes.UpdatePopup, typeof(UpdatePopup) },
+            { Scenes.UnlockSongPopup, typeof(UnlockSongPopup) },
+            { Scenes.LevelUpPopUp, typeof(PopUpLevelUpScene) },
+            { Scenes.ProfileConflict, typeof(ProfileConflictPopup) },
+            { Scenes.UserInfoPopup, typeof(UserInfoPopup) },
+            { Scenes.VIPPassPopUp, typeof(VIPPassPopUp) },
         };
 
         [SerializeField]

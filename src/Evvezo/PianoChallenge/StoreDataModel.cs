@@ -18,6 +18,16 @@ namespace Evvezo.PianoChallenge
         public int LvToUnlock;
         public int starsToUnlock;
         public SongItemType type;
+
+        /// <summary>
+        /// Whether the row invites buying: a premium song not bought yet that the player has the
+        /// level and the diamonds for.
+        /// </summary>
+        public bool ShouldNotify()
+        {
+            ProfileHelper profile = SingletonMono<ProfileHelper>.Instance;
+            return pricePrimary != 0 && !SongManager.IsBought(this) && profile.Level >= LvToUnlock && profile.CurrentDiamond >= pricePrimary;
+        }
     }
 
     /// <summary>
