@@ -319,6 +319,15 @@ namespace UnityEngine
         {
             return owner.GetComponentInChildren<T>();
         }
+
+        /// <summary>Calls the method of that name on every behaviour of this object and of its parents.</summary>
+        public void SendMessageUpwards(string methodName)
+        {
+            for (Transform t = transform; t != null; t = t.parent)
+                foreach (Component c in t.gameObject.components.ToArray())
+                    if (c is Behaviour b)
+                        Host.Send(b, methodName);
+        }
     }
 
     public class Behaviour : Component

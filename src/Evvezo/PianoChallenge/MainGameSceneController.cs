@@ -1,6 +1,5 @@
 using Evvezo.PianoChallenge;
 using UnityEngine;
-using ProjectConstants = Evvezo.PianoChallenge.ProjectConstants;
 namespace Evvezo.PianoChallenge
 {
     public class MainGameSceneController : SSController

@@ -30,10 +30,16 @@ namespace Evvezo.PianoChallenge
             { Scenes.ProfileConflict, typeof(ProfileConflictPopup) },
             { Scenes.UserInfoPopup, typeof(UserInfoPopup) },
             { Scenes.VIPPassPopUp, typeof(VIPPassPopUp) },
+            { Scenes.MainGame, typeof(MainGameSceneController) },
+            { Scenes.VideoBoosterPopup, typeof(VideoBoosterPopup) },
+            { Scenes.OnBoarding, typeof(OnBoarding) },
         };
 
         [SerializeField]
         private LoadingSceneController loading;
+
+        [SerializeField]
+        private MainMenuController mainMenu;
 
         private SSController current;
         private object currentData;
@@ -43,6 +49,11 @@ namespace Evvezo.PianoChallenge
         public Scenes CurrentScene { get; private set; }
 
         public GroupHomeSceneType currentGroupHomeUI { get; set; }
+
+        public MainMenuController MainMenu
+        {
+            get { return mainMenu; }
+        }
 
         void Awake()
         {
