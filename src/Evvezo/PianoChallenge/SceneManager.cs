@@ -19,6 +19,7 @@ namespace Evvezo.PianoChallenge
         {
             { Scenes.SplashScreen, typeof(LoadingSceneController) },
             { Scenes.HomeUI, typeof(SwichMenuController) },
+            { Scenes.LeaderBoardPopup, typeof(LeaderBoardPopup) },
         };
 
         [SerializeField]
