@@ -48,7 +48,15 @@ public abstract class LeaderboardController
 
     protected void OnLeaderboardLoaded()
     {
-		
+        loading = false;
+        if (leaderboard != null)
+        {
+            leaderboard.Sort();
+            StoreCache();
+        }
+
+        if (OnLoaded != null)
+            OnLoaded(leaderboard);
     }
 
     protected void AddMyRecord()

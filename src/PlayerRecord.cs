@@ -33,9 +33,12 @@ public class PlayerRecord
         value = CalculateValue(crowns, stars);
     }
 
+    /// <summary>
+    /// The player's own record carries the device id that the game signs in to Parse with.
+    /// </summary>
     public bool IsMe
     {
-        get { return false; }
+        get { return userId == Evvezo.PianoChallenge.SystemHelper.deviceUniqueID; }
     }
 
     /// <summary>

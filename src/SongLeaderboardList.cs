@@ -74,6 +74,9 @@ public abstract class SongLeaderboardList
 
     protected static void AddMyRecord(SongLeaderboard leaderboard, int crowns, int stars, int score)
     {
+        leaderboard.records.Add(new SongRecord(SystemHelper.deviceUniqueID,
+            SingletonMono<FacebookManager>.Instance.UserDisplayName, crowns, stars, score));
+        leaderboard.Sort();
     }
 
     [Serializable]
@@ -322,5 +325,11 @@ public class SongLeaderboardListFriend : SongLeaderboardList
 
     private void PopulateFriendLeaderboard(string songId, List<RecordData> records)
     {
+        var leaderboard = new SongLeaderboard();
+        Populate(leaderboard, records);
+        var highScoreManager = HighScoreManager.Instance;
+        SongLeaderboardList.AddMyRecord(leaderboard, highScoreManager.GetHighScore(songId, ScoreType.Crown),
+            highScoreManager.GetHighScore(songId, ScoreType.Star), highScoreManager.GetHighScore(songId, ScoreType.Score));
+        SetLeaderboard(songId, leaderboard);
     }
 }

@@ -28,11 +28,14 @@ namespace Evvezo.PianoChallenge
             Set(score, crowns, stars);
         }
 
+        /// <summary>
+        /// The player's own record carries the device id that the game signs in to Parse with.
+        /// </summary>
         public bool IsMe
         {
             get
             {
-                return false;
+                return userId == SystemHelper.deviceUniqueID;
             }
         }
 
