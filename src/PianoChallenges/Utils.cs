@@ -25,13 +25,14 @@ namespace PianoChallenges
         }
 
         /// <summary>
-        /// Calls the cloud function; the finished task reaches the callback on the main thread.
+        /// Calls the cloud function; the finished task reaches the callback on the main thread, in
+        /// the frame after it finishes.
         /// </summary>
         public static void CallParseFunction(string functionName, IDictionary<string, object> parameters, Action<Task<object>> callback)
         {
             DoOnMainThread thread = MainThread;
             ParseCloud.CallFunctionAsync<object>(functionName, parameters)
-                .ContinueWith(task => thread.QueueOnMainThread(() => callback(task)));
+                .ContinueWith(task => thread.QueueOnMainThread(() => callback(task)), TaskContinuationOptions.ExecuteSynchronously);
         }
 
         /// <summary>
