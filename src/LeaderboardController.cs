@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using JsonFx.Json;
 using System;
 using Evvezo.Utils;
 using MiniJSON;
@@ -49,7 +48,15 @@ public abstract class LeaderboardController
 
     protected void OnLeaderboardLoaded()
     {
-		
+        loading = false;
+        if (leaderboard != null)
+        {
+            leaderboard.Sort();
+            StoreCache();
+        }
+
+        if (OnLoaded != null)
+            OnLoaded(leaderboard);
     }
 
     protected void AddMyRecord()

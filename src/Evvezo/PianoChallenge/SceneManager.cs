@@ -33,6 +33,7 @@ namespace Evvezo.PianoChallenge
             { Scenes.MainGame, typeof(MainGameSceneController) },
             { Scenes.VideoBoosterPopup, typeof(VideoBoosterPopup) },
             { Scenes.OnBoarding, typeof(OnBoarding) },
+            { Scenes.LeaderBoardPopup, typeof(LeaderBoardPopup) },
         };
 
         [SerializeField]
