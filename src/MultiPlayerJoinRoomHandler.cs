@@ -5,7 +5,7 @@ using Evvezo.PianoChallenge;
 using Evvezo.Utils;
 using Evvezo.Utils.MessageBus;
 using DG.Tweening;
-using Pathfinding.Serialization.JsonFx;
+using JsonFx.Json;
 using UnityEngine;
 
 public class MultiPlayerJoinRoomHandler : SSController

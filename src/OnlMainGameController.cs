@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using Evvezo.PianoChallenge;
 using Evvezo.Utils;
 using Evvezo.Utils.MessageBus;
-using Core.MiniGame.Ultis;
-using EasyMobile;
 using FullSerializer;
-using Pathfinding.Serialization.JsonFx;
-using Spine.Unity;
+using JsonFx.Json;
 using UnityEngine;
 
 public class OnlMainGameController : SSController

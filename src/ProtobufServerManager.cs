@@ -1,7 +1,6 @@
 using System;
 using Evvezo.server.protobuf.PC.Dataclass;
 using BestHTTP.SocketIO.Events;
-using BestHTTP.SocketIO.JsonEncoders;
 using Evvezo.Utils.MessageBus;
 using BestHTTP.SocketIO;
 using UnityEngine;

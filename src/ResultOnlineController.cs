@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Evvezo.PianoChallenge;
+using Evvezo.Utils;
 using UnityEngine;
-using Core.MiniGame.Ultis;
-using EasyMobile;
 
 public class ResultOnlineController : MonoBehaviour
 {

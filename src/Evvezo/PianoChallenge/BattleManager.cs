@@ -1,7 +1,4 @@
-using Evvezo.PianoChallenge.Protobuf;
 using System;
-using Evvezo.Protobuf;
-using Protocol.Messages;
 using UnityEngine;
 
 namespace Evvezo.PianoChallenge
@@ -162,7 +159,7 @@ namespace Evvezo.PianoChallenge
             return user_name;
         }
 
-        public void GetUserInfo(ref string user_id, ref string user_name)
+        public void GetUserInfo(out string user_id, out string user_name)
         {
             string user_test_id = "UserId_" + SystemHelper.deviceUniqueID;
             string user_test_name = "Player_" + GenerateUserName();

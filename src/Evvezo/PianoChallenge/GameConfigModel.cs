@@ -39,6 +39,11 @@ namespace Evvezo.PianoChallenge
         public int TIME_DISCONNECT_ALLOW;
 
         /// <summary>
+        /// The battle server's address.
+        /// </summary>
+        public string onlineServer;
+
+        /// <summary>
         /// Records for CrossPromotionManager.Init.
         /// </summary>
         public List<string> crossPromotions;

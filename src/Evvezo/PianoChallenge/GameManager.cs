@@ -77,6 +77,7 @@ namespace Evvezo.PianoChallenge
             {
                 DailyRewardManager.Instance.OnAppResume();
                 Singleton<NotificationManager>.Instance.OnAppResume();
+                BattleManager.Instance.OnAppResume();
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Evvezo.Utils;
+using Evvezo.Utils.MessageBus;
 using UnityEngine;
 
 namespace Evvezo.PianoChallenge
@@ -85,6 +86,24 @@ namespace Evvezo.PianoChallenge
         internal void StartPlaying()
         {
             ui.gameplayState = GameplayState.PLAYING;
+            SyncToRoom(GameStatus.PLAYING);
+        }
+
+        private bool InBattle
+        {
+            get { return SingletonMono<GameManager>.Instance.SessionData.playMode == GAME_PLAY_MODE.ONLINE; }
+        }
+
+        /// <summary>
+        /// In a battle the room hears this player's status and score as they change.
+        /// </summary>
+        private void SyncToRoom(GameStatus status)
+        {
+            if (!InBattle)
+                return;
+            SyncDataView data = new SyncDataView((int)status, 0, 0, 0, Counter.GetQuantity(Counter.KeyScore), null);
+            AvNetworkManager.SendRequestToServer(new RequestSyncBehavior(data), typeof(ResponseSyncBehavior),
+                response => Development.Log("Sync to room answered " + response.result_code));
         }
 
         void Update()
@@ -99,8 +118,15 @@ namespace Evvezo.PianoChallenge
                 tile.isClickable = false;
                 ui.gameplayState = GameplayState.PAUSED;
                 RecordScore();
-                if (OnGameOver != null)
+                if (InBattle)
+                {
+                    SyncToRoom(GameStatus.GAME_DIE);
+                    MessageBus.Annouce(new Message(MessageBusType.OnMeDieOnline));
+                }
+                else if (OnGameOver != null)
+                {
                     OnGameOver();
+                }
             }
         }
 
@@ -110,6 +136,7 @@ namespace Evvezo.PianoChallenge
                 AudioManager.Instance.PlaySound(note.nodeID, note.volume);
             Counter.Add(Counter.KeyScore, 1);
             ui.ShowScore(Counter.GetQuantity(Counter.KeyScore));
+            SyncToRoom(GameStatus.PLAYING);
             nextTile++;
             if (nextTile < tiles.Count)
                 return;

@@ -33,6 +33,8 @@ namespace Evvezo.PianoChallenge
             { Scenes.MainGame, typeof(MainGameSceneController) },
             { Scenes.VideoBoosterPopup, typeof(VideoBoosterPopup) },
             { Scenes.OnBoarding, typeof(OnBoarding) },
+            { Scenes.JoinRoom, typeof(MultiPlayerJoinRoomHandler) },
+            { Scenes.OnlineMainGame, typeof(OnlMainGameController) },
             { Scenes.LeaderBoardPopup, typeof(LeaderBoardPopup) },
         };
 
