@@ -40,7 +40,8 @@ namespace Game.Tests
             {
                 response.result_code = LoginCode;
                 response.rs_login = new RESPONSELogin { sid = "s-" + request.rq_login.user_id, user_id = request.rq_login.user_id, user_name = request.rq_login.user_name };
-                Room.list_player_view.Add(new DataPlayerInfor { sid = response.rs_login.sid, user_id = request.rq_login.user_id, user_name = request.rq_login.user_name });
+                if (!Room.list_player_view.Any(p => p.sid == response.rs_login.sid))
+                    Room.list_player_view.Add(new DataPlayerInfor { sid = response.rs_login.sid, user_id = request.rq_login.user_id, user_name = request.rq_login.user_name });
                 if (Room.owner_room_id == "")
                     Room.owner_room_id = response.rs_login.sid;
             }
@@ -49,6 +50,8 @@ namespace Game.Tests
                 response.rs_player_join_room = new RESPONSEPlayerJoinRoom { room = Room };
             }
             ack(response.ToByteArray());
+            if (request.rq_chat_in_room != null)
+                Push("208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = Room.room_id, user_chat_sid = AvNetworkManager.Instance.SID, content = request.rq_chat_in_room.content } });
         }
 
         public void Push(string eventName, GeneralEmitFromServer message)
@@ -232,6 +235,183 @@ namespace Game.Tests
             JoinRoom();
             server.Socket.Drop();
             Assert.Equal("188", ((MessageBoxDataModel)Scene<SSController>("MessageBoxWithButtons").Data).message);
+        }
+    }
+
+    public class ChatTests : BattleTestBase
+    {
+        public ChatTests() : base("Ann")
+        {
+            Host.Prepare<ChatController>(chat =>
+            {
+                SetField(chat, "iconNumber", 3);
+                GetField<GameObject>(chat, "tableIcon").AddComponent<UITable>();
+                GetField<GameObject>(chat, "iconChat").AddComponent<UISprite>();
+            });
+        }
+
+        [Fact]
+        public void AnEmojiGoesToTheRoomAndShowsOnTheSendersSlotForAMoment()
+        {
+            MultiPlayerJoinRoomHandler lobby = JoinRoom();
+            MutilItemView mine = GetField<List<MutilItemView>>(lobby, "listItemView")[0];
+            var chat = new GameObject("chat").AddComponent<ChatController>();
+            Host.Step();
+            GameObject e2 = GetField<GameObject>(chat, "tableIcon").transform.Find("e2").gameObject;
+            UICamera.Notify(e2, "OnClick", null);
+            Assert.Equal("e2;", server.Requests.Last().rq_chat_in_room.content);
+            GameObject bubble = GetField<GameObject>(mine, "chat");
+            Assert.True(bubble.activeSelf);
+            Assert.Equal("e2", GetField<GameObject>(mine, "gridObj").transform.GetChild(0).GetComponent<UISprite>().spriteName);
+            Host.Run(1.6f);
+            Assert.False(bubble.activeSelf);
+
+            server.Push("208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = "room0", user_chat_sid = AvNetworkManager.Instance.SID, content = "e1;" } });
+            Assert.False(bubble.activeSelf);
+        }
+    }
+
+    public class MatchTests : BattleTestBase
+    {
+        public MatchTests() : base("Ann")
+        {
+            Host.Prepare<WaittingPanelControll>(panel => SetField(panel, "players", Enumerable.Range(0, 4).Select(i => Child<PlayerItemView>(panel, "p" + i)).ToList()));
+            Host.Prepare<CountDownController>(countdown => countdown.countDownSprite = Enumerable.Range(0, 3).Select(i => new GameObject("n" + (i + 1))).ToArray());
+            Host.Prepare<ResultOnlineController>(result => result.listItem = Enumerable.Range(0, 4).Select(i => Child<ResultOnlineItemView>(result, "r" + i)).ToList());
+            Host.Prepare<PlayerInGameController>(players => SetField(players, "listItem", Enumerable.Range(0, 4).Select(i => Child<PlayerItemViewInGame>(players, "g" + i)).ToList()));
+            Host.Prepare<PlayerItemViewInGame>(item => item.gameObject.AddComponent<UIWidget>());
+        }
+
+        DataPlayerInfor Me
+        {
+            get { return server.Room.list_player_view.First(p => p.sid == AvNetworkManager.Instance.SID); }
+        }
+
+        DataPlayerInfor Ann
+        {
+            get { return server.Room.list_player_view.First(p => p.user_name == "Ann"); }
+        }
+
+        /// <summary>Joins, moves to the match and, after the ready event, lets the countdown run out.</summary>
+        OnlMainGameController StartMatch()
+        {
+            JoinRoom();
+            server.Push("202", new GeneralEmitFromServer { an_room_move_to_gplay = new ANNOUCERoomMoveToGameplay { room_id = "room1", room = server.Room } });
+            var match = Scene<OnlMainGameController>("OnlineMainGame");
+            Assert.Equal(15, server.Requests.Last().rq_pla_rd_sync_to_play.total_node);
+            foreach (DataPlayerInfor player in server.Room.list_player_view)
+                player.game_status = 1;
+            server.Push("205", new GeneralEmitFromServer { an_room_ready_to_play = new ANNOUCERoomReadyToPlay { room_id = "room1", room = server.Room } });
+            return match;
+        }
+
+        [Fact]
+        public void TheCountdownTakesTheBetThenScoresGoToTheRoomAndComeBack()
+        {
+            OnlMainGameController match = StartMatch();
+            var countdown = GetField<CountDownController>(match, "countdown");
+            Host.Run(1.5f);
+            Assert.True(countdown.countDownSprite[1].activeSelf);
+            Assert.Equal(20, ProfileHelper.Instance.CurrentDiamond);
+            Host.Run(3f);
+            Assert.Equal(10, ProfileHelper.Instance.CurrentDiamond);
+            Assert.Equal(1, BattleManager.Instance.TodayBattles);
+
+            Gameplay gameplay = GetField<Gameplay>(match, "gameplay");
+            PlayTests.PressTiles(gameplay, 2);
+            Assert.Equal(new[] { 0, 1, 2 }, server.Requests.Where(r => r.type == 15).Select(r => r.rq_broadcast_behavior.sync_data.score));
+            Assert.Equal(2, AvNetworkManager.Instance.SyncMeData.score);
+
+            Ann.score = 5;
+            server.Push("207", new GeneralEmitFromServer { an_sync_behavior_room = new ANNOUCESyncBehaviorToRoom { room_id = "room1", new_sync_data = { Ann } } });
+            var items = GetField<List<PlayerItemViewInGame>>(GetField<PlayerInGameController>(match, "inGamePlayerControll"), "listItem");
+            Assert.Equal(new[] { "2", "5" }, items.Take(2).Select(i => GetField<UILabel>(i, "lbScore").text));
+
+            Host.Run(3f, 0.05f);
+            Assert.Equal(2, server.Requests.Last().rq_broadcast_behavior.sync_data.game_status);
+            ResultOnlineController result = GetField<ResultOnlineController>(match, "result");
+            Assert.True(result.gameObject.activeSelf);
+            Assert.Equal("191", GetField<UILabel>(result, "lbStatusGame").text);
+        }
+
+        [Fact]
+        public void TheFinishGivesTheWinnerTheWinAndTheLoserALoss()
+        {
+            OnlMainGameController match = StartMatch();
+            Host.Run(4.5f);
+            Me.score = 9;
+            Ann.score = 4;
+            Ann.game_status = 2;
+            server.Push("206", new GeneralEmitFromServer { an_room_finish = new ANNOUCERoomFinish { room_id = "room1", room = server.Room } });
+            Assert.True(GetField<GameObject>(match, "winnerPanel").activeSelf);
+            Host.Run(2.1f);
+            Assert.Equal(1, ProfileHelper.Instance.Wins);
+            Assert.Equal(1, ProfileHelper.Instance.BattleRating);
+            Assert.True(ProfileHelper.Instance.CurrentDiamond >= 10 + BattleManager.Instance.CalculateVictoryReward());
+            Assert.Equal(8, BattleManager.Instance.CalculateVictoryReward());
+
+            match = StartMatch();
+            Host.Run(4.5f);
+            Me.score = 1;
+            Ann.score = 4;
+            server.Push("206", new GeneralEmitFromServer { an_room_finish = new ANNOUCERoomFinish { room_id = "room1", room = server.Room } });
+            Host.Run(2.1f);
+            Assert.Equal(1, ProfileHelper.Instance.Loses);
+            Assert.Equal(0, ProfileHelper.Instance.BattleRating);
+        }
+
+        [Fact]
+        public void KickOutAndErrorToPlayShowTheirMessages()
+        {
+            StartMatch();
+            server.Push("209", new GeneralEmitFromServer { an_kickout = new ANNOUCEKickout { room_id = "room1" } });
+            Assert.Equal("190", Message().message);
+            SceneManager.Instance.CloseScene();
+            server.Push("204", new GeneralEmitFromServer { an_room_error_to_play = new ANNOUCERoomErrorToPlay { room_id = "room1" } });
+            Assert.Equal("189", Message().message);
+        }
+
+        [Fact]
+        public void ADisconnectMidMatchGivesTheBetBackOnceInTheAllowedTime()
+        {
+            StartMatch();
+            Host.Run(4.5f);
+            server.Socket.Drop();
+            Assert.Equal("195", Message().message);
+            Assert.Equal(20, ProfileHelper.Instance.CurrentDiamond);
+
+            StartMatch();
+            Host.Run(4.5f);
+            server.Socket.Drop();
+            Assert.Equal("188", Message().message);
+            Assert.Equal(10, ProfileHelper.Instance.CurrentDiamond);
+        }
+    }
+
+    public class ProtocolTests : BattleTestBase
+    {
+        public ProtocolTests() : base("Ann")
+        {
+        }
+
+        [Fact]
+        public void EachServerEventIsDecodedAndAnnouncedAndOtherRoomsAreDropped()
+        {
+            JoinRoom();
+            var heard = new List<object>();
+            foreach (MessageBusType type in new[] { MessageBusType.Evt_HasError, MessageBusType.Evt_Room_Sync_Status, MessageBusType.Evt_Room_Chat, MessageBusType.Evt_SyncBehaviorToRoom, MessageBusType.Evt_Room_Finish })
+                MessageBus.Instance.Subscribe(type, m => heard.Add(m.data));
+            server.Push("1000", new GeneralEmitFromServer());
+            server.Push("203", new GeneralEmitFromServer { an_room_sync_status = new ANNOUCERoomSyncStatus { room_id = "room1", room = server.Room, result_code = 3 } });
+            foreach (string room in new[] { "room1", "room9" })
+            {
+                server.Push("208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = room, content = "e1;" } });
+                server.Push("207", new GeneralEmitFromServer { an_sync_behavior_room = new ANNOUCESyncBehaviorToRoom { room_id = room } });
+                server.Push("206", new GeneralEmitFromServer { an_room_finish = new ANNOUCERoomFinish { room_id = room, room = server.Room } });
+            }
+            Assert.Equal(new[] { typeof(M_S_HasError), typeof(M_S_Sync_Room_Status), typeof(M_S_Chat_Room), typeof(M_S_SyncUserBehavior), typeof(M_S_Finish) }, heard.Select(d => d.GetType()));
+            Assert.Equal(3, ((M_S_Sync_Room_Status)heard[1]).result_code);
+            Assert.Equal(2, ((M_S_Finish)heard[4]).room.list_player_view.Count);
         }
     }
 }
