@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Framework;
 
 public class PianoUtils{
     public static System.Random rand = new System.Random();

@@ -5,7 +5,6 @@ using Evvezo.PianoChallenge;
 using Evvezo.Utils;
 using ProjectConstants;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Captures the screen, opens the share popup with the PNG, then posts it once the user is logged

@@ -1,6 +1,11 @@
-// Stand-in for the Unity engine's assets and plain components: textures, sprites, audio,
-// animation, 2D collider and sprite renderer. Nothing is drawn or heard.
+// Stand-in for the Unity engine's assets and plain components: textures and their PNG encoding,
+// sprites, audio, animation, 2D collider and sprite renderer. Nothing is drawn or heard.
+using System;
+using System.Buffers.Binary;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
 
 namespace UnityEngine
 {
@@ -32,6 +37,51 @@ namespace UnityEngine
 
         public void Apply()
         {
+        }
+    }
+
+    /// <summary>Texture2D.EncodeToPNG: an 8-bit RGB PNG of the texture's blank (black) pixels.</summary>
+    public static class ImageConversion
+    {
+        public static byte[] EncodeToPNG(this Texture2D tex)
+        {
+            var png = new MemoryStream();
+            png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
+            var header = new byte[13];
+            BinaryPrimitives.WriteInt32BigEndian(header, tex.width);
+            BinaryPrimitives.WriteInt32BigEndian(header.AsSpan(4), tex.height);
+            header[8] = 8;
+            header[9] = 2;
+            WriteChunk(png, "IHDR", header);
+            var pixels = new MemoryStream();
+            using (var zlib = new ZLibStream(pixels, CompressionLevel.Fastest, true))
+            {
+                // Each row: filter type 0, then three zero bytes a pixel.
+                var row = new byte[1 + 3 * tex.width];
+                for (int y = 0; y < tex.height; y++)
+                    zlib.Write(row);
+            }
+            WriteChunk(png, "IDAT", pixels.ToArray());
+            WriteChunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+
+        /// <summary>Length, type, data and the CRC-32 of type and data.</summary>
+        static void WriteChunk(Stream png, string type, byte[] data)
+        {
+            var chunk = new byte[12 + data.Length];
+            BinaryPrimitives.WriteInt32BigEndian(chunk, data.Length);
+            Encoding.ASCII.GetBytes(type, 0, 4, chunk, 4);
+            data.CopyTo(chunk, 8);
+            uint crc = 0xFFFFFFFF;
+            for (int i = 4; i < 8 + data.Length; i++)
+            {
+                crc ^= chunk[i];
+                for (int bit = 0; bit < 8; bit++)
+                    crc = (crc >> 1) ^ (0xEDB88320 & (0 - (crc & 1)));
+            }
+            BinaryPrimitives.WriteUInt32BigEndian(chunk.AsSpan(8 + data.Length), ~crc);
+            png.Write(chunk);
         }
     }
 

@@ -253,11 +253,17 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Reads file:// itself and http(s) through HttpClient; a failure ends with an error.</summary>
+    /// <summary>
+    /// Reads file:// itself, over frames as Unity loads it: 16 KiB more each frame from the one after
+    /// it was made, so progress moves and the end (or the error) comes a frame later at the soonest.
+    /// http(s) goes through HttpClient; a failure ends with an error.
+    /// </summary>
     public class WWW : IDisposable
     {
+        const int FileBytesPerFrame = 16 * 1024;
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(15) };
         readonly Task<byte[]> request;
+        readonly int startFrame = Host.frame;
         byte[] data;
         string failure;
 
@@ -281,9 +287,28 @@ namespace UnityEngine
 
         public string url { get; }
 
-        public bool isDone { get { return request == null || request.IsCompleted; } }
+        /// <summary>The bytes of the file that have arrived by this frame.</summary>
+        long fileLoaded { get { return data == null ? 0 : Math.Min(data.Length, (long)(Host.frame - startFrame) * FileBytesPerFrame); } }
 
-        public float progress { get { return isDone ? 1f : 0f; } }
+        public bool isDone
+        {
+            get
+            {
+                if (request != null)
+                    return request.IsCompleted;
+                return Host.frame > startFrame && (data == null || fileLoaded == data.Length);
+            }
+        }
+
+        public float progress
+        {
+            get
+            {
+                if (request != null || data == null || data.Length == 0)
+                    return isDone ? 1f : 0f;
+                return (float)fileLoaded / data.Length;
+            }
+        }
 
         public string error
         {
@@ -291,7 +316,7 @@ namespace UnityEngine
             {
                 if (request != null && request.IsCompleted)
                     return request.IsFaulted ? request.Exception.GetBaseException().Message : null;
-                return failure;
+                return isDone ? failure : null;
             }
         }
 
@@ -301,7 +326,7 @@ namespace UnityEngine
             {
                 if (request != null && request.IsCompletedSuccessfully)
                     return request.Result;
-                return data;
+                return isDone ? data : null;
             }
         }
 

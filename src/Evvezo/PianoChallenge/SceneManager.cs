@@ -34,6 +34,7 @@ namespace Evvezo.PianoChallenge
             { Scenes.VideoBoosterPopup, typeof(VideoBoosterPopup) },
             { Scenes.OnBoarding, typeof(OnBoarding) },
             { Scenes.LeaderBoardPopup, typeof(LeaderBoardPopup) },
+            { Scenes.CrossPromotionPopup, typeof(CrossPromotionPopup) },
         };
 
         [SerializeField]
