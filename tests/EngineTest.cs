@@ -35,6 +35,8 @@ namespace Game.Tests
                 if (type.BaseType != null && type.BaseType.IsGenericType && type.BaseType.GetGenericTypeDefinition() == typeof(Singleton<>))
                     type.BaseType.GetField("singleton", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             }
+            // The names GlobalData keeps across scene loads start empty, as in a new process.
+            ((System.Collections.IDictionary)typeof(GlobalData).GetField("cache", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         }
 
         /// <summary>The player's start: the GameManager object and its first frame.</summary>
