@@ -3,20 +3,22 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Keeps what has been downloaded by its address, so each address is fetched once.
+/// Keeps each finished download by its address, so an address is fetched once, and hands
+/// downloads on as textures.
 /// </summary>
 public class ResourceLoaderManager : Singleton<ResourceLoaderManager>
 {
+    private const float DOWNLOAD_TIMEOUT = 10f;
+
     private readonly Dictionary<string, WWW> downloads = new Dictionary<string, WWW>();
 
     /// <summary>
-    /// Null when the address has not been downloaded.
+    /// The download kept for the address, or null.
     /// </summary>
     public WWW GetWWW(string url)
     {
         WWW www;
-        downloads.TryGetValue(url, out www);
-        return www;
+        return downloads.TryGetValue(url, out www) ? www : null;
     }
 
     public void AddWWW(string url, WWW www)
@@ -25,10 +27,10 @@ public class ResourceLoaderManager : Singleton<ResourceLoaderManager>
     }
 
     /// <summary>
-    /// Calls back with the image, or with null when the download fails.
+    /// Calls back with the address's texture, or with null once every retry has failed.
     /// </summary>
     public void DownLoadTexture(string url, Action<Texture2D> callback)
     {
-        DownloadFileUtil.Instance.OnDownloadFile(url, www => callback(www == null ? null : www.texture), null, 5f);
+        DownloadFileUtil.Instance.OnDownloadFile(url, www => callback(www == null ? null : www.texture), null, DOWNLOAD_TIMEOUT);
     }
 }

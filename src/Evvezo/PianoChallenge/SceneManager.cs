@@ -36,6 +36,7 @@ namespace Evvezo.PianoChallenge
             { Scenes.JoinRoom, typeof(MultiPlayerJoinRoomHandler) },
             { Scenes.OnlineMainGame, typeof(OnlMainGameController) },
             { Scenes.LeaderBoardPopup, typeof(LeaderBoardPopup) },
+            { Scenes.CrossPromotionPopup, typeof(CrossPromotionPopup) },
         };
 
         [SerializeField]
