@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Evvezo.PianoChallenge
 {
@@ -36,24 +37,12 @@ namespace Evvezo.PianoChallenge
 
         public int TotalStars
         {
-            get
-            {
-                int total = 0;
-                foreach (ScoreItemModel item in Scores)
-                    total += item.highestStar;
-                return total;
-            }
+            get { return Scores.Sum(item => item.highestStar); }
         }
 
         public int TotalCrowns
         {
-            get
-            {
-                int total = 0;
-                foreach (ScoreItemModel item in Scores)
-                    total += item.highestCrown;
-                return total;
-            }
+            get { return Scores.Sum(item => item.highestCrown); }
         }
     }
 }
