@@ -1,7 +1,9 @@
 using System;
 using System.Globalization;
 using System.IO;
+using BestHTTP.SocketIO;
 using Evvezo.PianoChallenge;
+using Parse;
 using UnityEngine;
 
 /// <summary>
@@ -23,6 +25,9 @@ static class Program
                 seconds = float.Parse(args[i], CultureInfo.InvariantCulture);
         }
         Application.persistentDataPath = Path.GetFullPath(dataFolder);
+        // The servers' stand-ins, in process: the Parse cloud functions and the battle server.
+        ParseClient.Server = new ParseServer();
+        SocketManager.Server = new GameServer();
 
         new GameObject("GameManager").AddComponent<GameManager>();
         Host.Run(seconds);

@@ -36,6 +36,11 @@ namespace BestHTTP.SocketIO
     {
         /// <summary>Answer through ack (with the answer's attachments) or not at all; push events through socket.Push.</summary>
         void OnEmit(Socket socket, string eventName, List<byte[]> attachments, Action<byte[]> ack);
+
+        /// <summary>The socket has closed; a server that keeps nothing per socket has nothing to do.</summary>
+        void OnClose(Socket socket)
+        {
+        }
     }
 
     public class SocketOptions
@@ -147,6 +152,8 @@ namespace BestHTTP.SocketIO
         /// <summary>The client leaves: the socket hears its own Disconnect event.</summary>
         public void Disconnect()
         {
+            if (Manager.IsOpen && SocketManager.Server != null)
+                SocketManager.Server.OnClose(this);
             Raise(SocketIOEventTypes.Disconnect.ToString(), new List<byte[]>());
         }
 

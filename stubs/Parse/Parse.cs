@@ -48,6 +48,8 @@ namespace Parse
         /// <summary>The signed-in user, or null when no one is.</summary>
         public static ParseUser CurrentUser { get; private set; }
 
+        public string Username { get; set; }
+
         public static Task<ParseUser> LogInAsync(string username, string password)
         {
             return ParseClient.Ask(server => CurrentUser = server.LogIn(username, password));

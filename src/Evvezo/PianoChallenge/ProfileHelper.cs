@@ -206,7 +206,7 @@ namespace Evvezo.PianoChallenge
             bool isOnboardingEnd = PlayerPrefs.GetInt("ONBOARDING", -1) == -1 ? true : false;
             int newParseVersion = SingletonMono<GameManager>.Instance.GameConfigs.parseVersion;
 
-            if(ParseUser.CurrentUser != null && !isOnboardingEnd && PlayerPrefs.GetInt(PARSE_VERSION) < newParseVersion)
+            if(ParseUser.CurrentUser == null || (!isOnboardingEnd && PlayerPrefs.GetInt(PARSE_VERSION) < newParseVersion))
             {
                 ParseUser.LogInAsync(deviceId, deviceId);
                 PlayerPrefs.SetInt(PARSE_VERSION, newParseVersion);

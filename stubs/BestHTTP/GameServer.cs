@@ -1,0 +1,182 @@
+// Stands in for the battle game server behind the Socket.IO connection: in memory, it seats the
+// players who join in rooms of four, answers each request's protobuf bytes through the ack and
+// pushes the room events ("201" to "209") to the room's sockets. Its timers run on the frame loop.
+// It holds no players or rooms that no client made. It reads the game's protobuf messages, so the
+// programs that hold the game (player/, tests/) build it, not Stubs.csproj.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Evvezo.PianoChallenge;
+using Evvezo.server.protobuf.PC.Dataclass;
+using Google.Protobuf;
+using MovementEffects;
+using UnityEngine;
+
+namespace BestHTTP.SocketIO
+{
+    public class GameServer : IGameServer
+    {
+        const int RoomSize = 4;
+        const int AutoStartSeconds = 10;
+        const int Waiting = 0;
+        const int Playing = 1;
+
+        readonly List<DataRoomInfor> rooms = new List<DataRoomInfor>();
+        // The signed-in players by their sockets.
+        readonly Dictionary<Socket, DataPlayerInfor> players = new Dictionary<Socket, DataPlayerInfor>();
+        int roomsMade;
+
+        public void OnEmit(Socket socket, string eventName, List<byte[]> attachments, Action<byte[]> ack)
+        {
+            GeneralRequest request = GeneralRequest.Parser.ParseFrom(attachments[0]);
+            var response = new GeneralResponse();
+            Action then = null;
+            players.TryGetValue(socket, out DataPlayerInfor player);
+            DataRoomInfor room = player == null ? null : RoomOf(player);
+            if (request.rq_login != null)
+            {
+                Close(socket);
+                player = new DataPlayerInfor { sid = "sid-" + request.rq_login.user_id, user_id = request.rq_login.user_id, user_name = request.rq_login.user_name };
+                players[socket] = player;
+                response.rs_login = new RESPONSELogin { sid = player.sid, user_id = player.user_id, user_name = player.user_name };
+            }
+            else if (request.rq_player_join_room != null && player != null && room == null)
+            {
+                REQUESTPlayerJoinRoom join = request.rq_player_join_room;
+                player.wins = join.wins;
+                player.loses = join.loses;
+                player.level = join.level;
+                room = Seat(player);
+                response.rs_player_join_room = new RESPONSEPlayerJoinRoom { room = room };
+                then = () => Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } }, player);
+            }
+            else if (room != null)
+            {
+                then = Answer(request, player, room);
+            }
+            ack(response.ToByteArray());
+            then?.Invoke();
+        }
+
+        /// <summary>The socket closed: its player leaves the room and the rest are told.</summary>
+        public void OnClose(Socket socket)
+        {
+            Close(socket);
+        }
+
+        /// <summary>What a request from a seated player does after its ack.</summary>
+        Action Answer(GeneralRequest request, DataPlayerInfor player, DataRoomInfor room)
+        {
+            if (request.rq_player_leave_room != null)
+                return () => Leave(player, room);
+            if (request.rq_chat_in_room != null)
+                return () => Tell(room, "208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = room.room_id, user_chat_sid = player.sid, content = request.rq_chat_in_room.content } });
+            if (request.rq_change_room_to_play != null && room.owner_room_id == player.sid && room.status == Waiting)
+                return () => MoveToGameplay(room);
+            if (request.rq_pla_rd_sync_to_play != null)
+                return () => Ready(player, room);
+            if (request.rq_broadcast_behavior != null)
+                return () => Sync(player, room, request.rq_broadcast_behavior.sync_data);
+            return null;
+        }
+
+        DataRoomInfor RoomOf(DataPlayerInfor player)
+        {
+            return rooms.FirstOrDefault(room => room.list_player_view.Any(p => ReferenceEquals(p, player)));
+        }
+
+        /// <summary>In the open room, or in a new one that the player owns and that starts by itself in time.</summary>
+        DataRoomInfor Seat(DataPlayerInfor player)
+        {
+            DataRoomInfor room = rooms.FirstOrDefault(r => r.status == Waiting && r.list_player_view.Count < RoomSize);
+            if (room == null)
+            {
+                List<SongDataModel> songs = JsonUtility.FromJson<StoreDataModel>(((TextAsset)Resources.Load("StoreData")).text).listAllSongs;
+                room = new DataRoomInfor { room_id = "room" + ++roomsMade, owner_room_id = player.sid, max = RoomSize, time_auto_start = AutoStartSeconds, song_id = songs[UnityEngine.Random.Range(0, songs.Count)].ID };
+                rooms.Add(room);
+                Timing.RunCoroutine(AutoStart(room));
+            }
+            player.score = 0;
+            player.game_status = (int)GameStatus.WAITING;
+            player.is_ready = false;
+            room.list_player_view.Add(player);
+            room.count = room.list_player_view.Count;
+            return room;
+        }
+
+        IEnumerator<float> AutoStart(DataRoomInfor room)
+        {
+            yield return Timing.WaitForSeconds(room.time_auto_start);
+            if (room.status == Waiting && rooms.Contains(room))
+                MoveToGameplay(room);
+        }
+
+        void MoveToGameplay(DataRoomInfor room)
+        {
+            room.status = Playing;
+            Tell(room, "202", new GeneralEmitFromServer { an_room_move_to_gplay = new ANNOUCERoomMoveToGameplay { room_id = room.room_id, room = room } });
+        }
+
+        void Ready(DataPlayerInfor player, DataRoomInfor room)
+        {
+            player.is_ready = true;
+            player.game_status = (int)GameStatus.PLAYING;
+            room.num_mem_ready = room.list_player_view.Count(p => p.is_ready);
+            if (room.num_mem_ready == room.list_player_view.Count)
+                Tell(room, "205", new GeneralEmitFromServer { an_room_ready_to_play = new ANNOUCERoomReadyToPlay { room_id = room.room_id, room = room } });
+        }
+
+        void Sync(DataPlayerInfor player, DataRoomInfor room, DataSyncContent data)
+        {
+            player.score = data.score;
+            player.perfect = data.perfect;
+            player.good = data.good;
+            player.bad = data.bad;
+            player.game_status = data.game_status;
+            Tell(room, "207", new GeneralEmitFromServer { an_sync_behavior_room = new ANNOUCESyncBehaviorToRoom { room_id = room.room_id, new_sync_data = { player } } });
+            FinishIfAllDied(room);
+        }
+
+        /// <summary>When every player in a match has died, the room finishes with their scores and closes.</summary>
+        void FinishIfAllDied(DataRoomInfor room)
+        {
+            if (room.status != Playing || room.list_player_view.Any(p => p.game_status != (int)GameStatus.GAME_DIE))
+                return;
+            rooms.Remove(room);
+            Tell(room, "206", new GeneralEmitFromServer { an_room_finish = new ANNOUCERoomFinish { room_id = room.room_id, room = room } });
+        }
+
+        void Close(Socket socket)
+        {
+            if (!players.TryGetValue(socket, out DataPlayerInfor player))
+                return;
+            players.Remove(socket);
+            DataRoomInfor room = RoomOf(player);
+            if (room != null)
+                Leave(player, room);
+        }
+
+        void Leave(DataPlayerInfor player, DataRoomInfor room)
+        {
+            room.list_player_view.Remove(player);
+            room.count = room.list_player_view.Count;
+            if (room.count == 0)
+            {
+                rooms.Remove(room);
+                return;
+            }
+            if (room.owner_room_id == player.sid)
+                room.owner_room_id = room.list_player_view[0].sid;
+            Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } });
+            FinishIfAllDied(room);
+        }
+
+        /// <summary>Pushes the event to every player in the room but the one left out.</summary>
+        void Tell(DataRoomInfor room, string eventName, GeneralEmitFromServer message, DataPlayerInfor leftOut = null)
+        {
+            byte[] bytes = message.ToByteArray();
+            foreach (var seat in players.Where(p => !ReferenceEquals(p.Value, leftOut) && room.list_player_view.Any(q => ReferenceEquals(q, p.Value))).ToList())
+                seat.Key.Push(eventName, bytes);
+        }
+    }
+}
