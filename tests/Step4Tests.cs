@@ -13,8 +13,14 @@ namespace Game.Tests
 {
     public class SongRowTests : EngineTest
     {
-        /// <summary>The row's star and crown slots: an icon and its grey slot for each of three.</summary>
         static SongItemView Row()
+        {
+            PrepareRows();
+            return new GameObject("row").AddComponent<SongItemView>();
+        }
+
+        /// <summary>The row's star and crown slots: an icon and its grey slot for each of three.</summary>
+        internal static void PrepareRows()
         {
             Host.Prepare<SongItemView>(row =>
             {
@@ -24,7 +30,6 @@ namespace Game.Tests
                     for (int i = 0; i < 6; i++)
                         new GameObject("slot" + i).AddComponent<UISprite>().transform.SetParent(GetField<GameObject>(row, slots).transform);
             });
-            return new GameObject("row").AddComponent<SongItemView>();
         }
 
         static SongDataModel Song(string storeId)
