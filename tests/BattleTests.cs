@@ -102,7 +102,7 @@ namespace Game.Tests
 
     public class BattleHomeTests : EngineTest
     {
-        static BattleHomeController Panel()
+        internal static BattleHomeController Panel()
         {
             Host.Prepare<BattleHomeController>(panel =>
             {
@@ -274,6 +274,12 @@ namespace Game.Tests
     public class MatchTests : BattleTestBase
     {
         public MatchTests() : base("Ann")
+        {
+            PrepareMatch();
+        }
+
+        /// <summary>What the match scene holds: four slots in the waiting room, the result and the players in game.</summary>
+        internal static void PrepareMatch()
         {
             Host.Prepare<WaittingPanelControll>(panel => SetField(panel, "players", Enumerable.Range(0, 4).Select(i => Child<PlayerItemView>(panel, "p" + i)).ToList()));
             Host.Prepare<CountDownController>(countdown => countdown.countDownSprite = Enumerable.Range(0, 3).Select(i => new GameObject("n" + (i + 1))).ToArray());

@@ -72,7 +72,7 @@ namespace Game.Tests
             Dispose();
         }
 
-        static void Best(params (string song, int crowns, int stars, int score)[] results)
+        internal static void Best(params (string song, int crowns, int stars, int score)[] results)
         {
             var scores = new List<ScoreItemModel>();
             foreach (var r in results)
@@ -81,7 +81,7 @@ namespace Game.Tests
         }
 
         /// <summary>Opens the popup with what its scene holds: two tabs of each kind and four list rows.</summary>
-        static GameObject OpenPopup()
+        internal static GameObject OpenPopup()
         {
             Host.Prepare<LeaderBoardPopup>(popup =>
             {
@@ -101,13 +101,13 @@ namespace Game.Tests
             return GameObject.Find("LeaderBoardPopup");
         }
 
-        static GameObject Part(GameObject parent, string name)
+        internal static GameObject Part(GameObject parent, string name)
         {
             return parent.transform.Find(name).gameObject;
         }
 
         /// <summary>The shown rows: rank, name, crowns and stars, and "me" on the player's own.</summary>
-        static List<string> Rows(GameObject view)
+        internal static List<string> Rows(GameObject view)
         {
             var rows = new List<string>();
             foreach (Transform row in Part(view, "listWrap").transform)
@@ -120,7 +120,7 @@ namespace Game.Tests
             return rows;
         }
 
-        static List<string> Records(SongLeaderboard board)
+        internal static List<string> Records(SongLeaderboard board)
         {
             return board.records.ConvertAll(r => (r.IsMe ? "me" : r.userName) + " " + r.score);
         }

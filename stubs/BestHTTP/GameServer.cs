@@ -1,6 +1,7 @@
 // Stands in for the battle game server behind the Socket.IO connection: in memory, it seats the
 // players who join in rooms of four, answers each request's protobuf bytes through the ack and
-// pushes the room events ("201" to "209") to the room's sockets. Its timers run on the frame loop.
+// pushes the room events ("201" to "209") to the room's sockets, which get them in the next frame.
+// Its timers run on the frame loop.
 // It holds no players or rooms that no client made. It reads the game's protobuf messages, so the
 // programs that hold the game (player/, tests/) build it, not Stubs.csproj.
 using System;
@@ -30,7 +31,6 @@ namespace BestHTTP.SocketIO
         {
             GeneralRequest request = GeneralRequest.Parser.ParseFrom(attachments[0]);
             var response = new GeneralResponse();
-            Action then = null;
             players.TryGetValue(socket, out DataPlayerInfor player);
             DataRoomInfor room = player == null ? null : RoomOf(player);
             if (request.rq_login != null)
@@ -48,14 +48,13 @@ namespace BestHTTP.SocketIO
                 player.level = join.level;
                 room = Seat(player);
                 response.rs_player_join_room = new RESPONSEPlayerJoinRoom { room = room };
-                then = () => Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } }, player);
+                Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } }, player);
             }
             else if (room != null)
             {
-                then = Answer(request, player, room);
+                Answer(request, player, room);
             }
             ack(response.ToByteArray());
-            then?.Invoke();
         }
 
         /// <summary>The socket closed: its player leaves the room and the rest are told.</summary>
@@ -64,20 +63,18 @@ namespace BestHTTP.SocketIO
             Close(socket);
         }
 
-        /// <summary>What a request from a seated player does after its ack.</summary>
-        Action Answer(GeneralRequest request, DataPlayerInfor player, DataRoomInfor room)
+        void Answer(GeneralRequest request, DataPlayerInfor player, DataRoomInfor room)
         {
             if (request.rq_player_leave_room != null)
-                return () => Leave(player, room);
-            if (request.rq_chat_in_room != null)
-                return () => Tell(room, "208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = room.room_id, user_chat_sid = player.sid, content = request.rq_chat_in_room.content } });
-            if (request.rq_change_room_to_play != null && room.owner_room_id == player.sid && room.status == Waiting)
-                return () => MoveToGameplay(room);
-            if (request.rq_pla_rd_sync_to_play != null)
-                return () => Ready(player, room);
-            if (request.rq_broadcast_behavior != null)
-                return () => Sync(player, room, request.rq_broadcast_behavior.sync_data);
-            return null;
+                Leave(player, room);
+            else if (request.rq_chat_in_room != null)
+                Tell(room, "208", new GeneralEmitFromServer { an_sync_room_chat = new ANNOUCERoomChat { room_id = room.room_id, user_chat_sid = player.sid, content = request.rq_chat_in_room.content } });
+            else if (request.rq_change_room_to_play != null && room.owner_room_id == player.sid && room.status == Waiting)
+                MoveToGameplay(room);
+            else if (request.rq_pla_rd_sync_to_play != null)
+                Ready(player, room);
+            else if (request.rq_broadcast_behavior != null)
+                Sync(player, room, request.rq_broadcast_behavior.sync_data);
         }
 
         DataRoomInfor RoomOf(DataPlayerInfor player)
@@ -171,12 +168,18 @@ namespace BestHTTP.SocketIO
             FinishIfAllDied(room);
         }
 
-        /// <summary>Pushes the event to every player in the room but the one left out.</summary>
+        /// <summary>Sends the event to every player in the room but the one left out; it arrives in the next frame.</summary>
         void Tell(DataRoomInfor room, string eventName, GeneralEmitFromServer message, DataPlayerInfor leftOut = null)
         {
-            byte[] bytes = message.ToByteArray();
-            foreach (var seat in players.Where(p => !ReferenceEquals(p.Value, leftOut) && room.list_player_view.Any(q => ReferenceEquals(q, p.Value))).ToList())
-                seat.Key.Push(eventName, bytes);
+            var sockets = players.Where(p => !ReferenceEquals(p.Value, leftOut) && room.list_player_view.Any(q => ReferenceEquals(q, p.Value))).Select(p => p.Key).ToList();
+            Timing.RunCoroutine(Deliver(sockets, eventName, message.ToByteArray()));
+        }
+
+        static IEnumerator<float> Deliver(List<Socket> sockets, string eventName, byte[] bytes)
+        {
+            yield return Timing.WaitForSeconds(0f);
+            foreach (Socket socket in sockets)
+                socket.Push(eventName, bytes);
         }
     }
 }
