@@ -326,11 +326,6 @@ public class OnlMainGameController : SSController
         result.Setup();
         result.OnFinish(objReceive);
 
-        if (AvNetworkManager.Instance.Room != null)
-        {
-            ProfileHelper.Instance.CurrentDiamond += BattleManager.Instance.CalculateVictoryReward();
-        }
-
         LeaveRoom();
     }
 

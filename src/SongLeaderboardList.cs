@@ -27,6 +27,7 @@ public abstract class SongLeaderboardList
     {
         this.message = new Evvezo.Utils.MessageBus.Message(type);
         this.cacheName = cacheName;
+        LoadCache();
     }
 
     /// <summary>

@@ -162,6 +162,7 @@ namespace Game.Tests
         [Fact]
         public void TooFewDiamondsOpenNoRoom()
         {
+            PlayerPrefs.SetInt("Launched", 1);
             StartGame();
             ProfileHelper.Instance.CurrentDiamond = 5;
             BattleManager.Instance.JoinBattle();

@@ -15,6 +15,7 @@ namespace Game.Tests
         public void TheStartOpensTheSongListAndASecondStartLoadsTheSavedProfile()
         {
             GroupPanel[] panels = HomePanelTests.HomePanels();
+            PlayerPrefs.SetInt("Launched", 1);
             StartGame();
             Assert.Equal(Scenes.HomeUI, SceneManager.Instance.CurrentScene);
             Assert.True(panels[0].gameObject.activeSelf);

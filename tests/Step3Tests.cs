@@ -207,6 +207,7 @@ namespace Game.Tests
         [Fact]
         public void TheBackKeyAsksBeforeLeavingAndExitReschedulesAndQuits()
         {
+            PlayerPrefs.SetInt("Launched", 1);
             StartGame();
             Host.PressKey(KeyCode.Escape);
             Host.Step();

@@ -45,18 +45,20 @@ namespace Evvezo.PianoChallenge
             IAPManager.Instance.onPurchased += package => MessageBus.Annouce(new Message(MessageBusType.ProductPurchased, (StorePackage)package));
             IAPManager.Instance.onPurchaseFailed += package => MessageBus.Annouce(new Message(MessageBusType.PurchaseFailed, (StorePackage)package));
             DailyRewardManager.Instance.Init();
-            SceneManager.Instance.OpenScene(Scenes.HomeUI, GroupHomeSceneType.SongList);
 
-            // The first launch offers the first reward; later ones check today's reward and offers.
+            // The first launch opens the welcome scene and offers the first reward; later ones open
+            // the home screen and check today's reward and offers.
             if (PlayerPrefs.GetInt(LAUNCHED) == 0)
             {
                 PlayerPrefs.SetInt(LAUNCHED, 1);
                 PlayerPrefs.Save();
+                SceneManager.Instance.OpenScene(Scenes.OnBoarding);
                 DailyRewardManager.Instance.IsFirstTime = true;
                 DailyRewardManager.Instance.CheckFirstReward();
             }
             else
             {
+                SceneManager.Instance.OpenScene(Scenes.HomeUI, GroupHomeSceneType.SongList);
                 DailyRewardManager.Instance.CheckToday();
             }
             if (!string.IsNullOrEmpty(GameConfigs.updatePrompt))
@@ -75,7 +77,9 @@ namespace Evvezo.PianoChallenge
             }
             else
             {
-                DailyRewardManager.Instance.OnAppResume();
+                // The resume right after Awake comes before Start has loaded the profile and Init.
+                if (DailyRewardManager.Instance.Initialized)
+                    DailyRewardManager.Instance.OnAppResume();
                 Singleton<NotificationManager>.Instance.OnAppResume();
                 BattleManager.Instance.OnAppResume();
             }
