@@ -348,8 +348,9 @@ namespace Game.Tests
             Host.Run(2.1f);
             Assert.Equal(1, ProfileHelper.Instance.Wins);
             Assert.Equal(1, ProfileHelper.Instance.BattleRating);
-            Assert.True(ProfileHelper.Instance.CurrentDiamond >= 10 + BattleManager.Instance.CalculateVictoryReward());
-            Assert.Equal(8, BattleManager.Instance.CalculateVictoryReward());
+            var winnerRow = GetField<ResultOnlineController>(match, "result").listItem[0];
+            Assert.Equal("+8", GetField<UILabel>(winnerRow, "lbRuby").text);
+            Assert.Equal(10 + 8, ProfileHelper.Instance.CurrentDiamond);
 
             match = StartMatch();
             Host.Run(4.5f);
