@@ -46,7 +46,7 @@ class FirebaseHelper : SingletonMono<FirebaseHelper>
 
 	public static void MarkGameplayEnd()
 	{
-		// Play time is added only in OnApplicationPause.
+		if (playing) IncreasePlayTime(Time.realtimeSinceStartup - gameplayStartTime);
 		playing = false;
 	}
 

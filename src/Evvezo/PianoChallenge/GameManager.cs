@@ -32,6 +32,7 @@ namespace Evvezo.PianoChallenge
             StoreData = JsonUtility.FromJson<StoreDataModel>(((TextAsset)Resources.Load("StoreData")).text);
             configUserLevel = new ConfigUserLevel();
             SessionData = new SessionDataModel();
+            gameObject.AddComponent<FirebaseHelper>();
         }
 
         void Start()

@@ -8,7 +8,8 @@ namespace Evvezo.PianoChallenge
 {
     /// <summary>
     /// Plays a level: the start tile starts the song clock, each tile can be pressed from when it
-    /// comes on screen until it passes, and a tile that passes unpressed ends the play.
+    /// comes on screen until it passes, and a tile that passes unpressed ends the play. After its
+    /// last tile the song goes on from its first, and each pass has one bonus tile.
     /// </summary>
     public class Gameplay : MonoBehaviour
     {
@@ -17,6 +18,7 @@ namespace Evvezo.PianoChallenge
         /// </summary>
         private const float SCREEN_SECONDS = 2f;
         private const float PASS_SECONDS = 0.5f;
+        private const int MAX_CROWNS = 3;
 
         public static Gameplay instance;
 
@@ -28,9 +30,13 @@ namespace Evvezo.PianoChallenge
         [SerializeField]
         private InGameUIController ui;
 
+        [SerializeField]
+        private NoteBonus bonus;
+
         private readonly List<NoteSimple> tiles = new List<NoteSimple>();
         private int nextTile;
         private float songTime;
+        private float passSeconds;
         private bool paused;
         private bool continued;
 
@@ -68,6 +74,9 @@ namespace Evvezo.PianoChallenge
                 tile.notes = CachedLevelData.dicNotePlay[head];
                 tiles.Add(tile);
             }
+            NoteData last = CachedLevelData.noteData[tiles.Count - 1];
+            passSeconds = (last.tickAppear + last.durationInTick) * secondsPerTick;
+            LayOutBonus();
             Counter.Clear();
             ui.ShowScore(0);
             nextTile = 0;
@@ -85,6 +94,11 @@ namespace Evvezo.PianoChallenge
 
         internal void StartPlaying()
         {
+            if (!continued)
+            {
+                FirebaseHelper.MarkGameplayStart();
+                FirebaseHelper.IncreaseSongStarts();
+            }
             ui.gameplayState = GameplayState.PLAYING;
             SyncToRoom(GameStatus.PLAYING);
         }
@@ -111,6 +125,7 @@ namespace Evvezo.PianoChallenge
             if (ui.gameplayState != GameplayState.PLAYING || paused)
                 return;
             songTime += Time.deltaTime;
+            bonus.isClickable = !bonus.isFinish && songTime >= bonus.time - SCREEN_SECONDS && songTime <= bonus.time + PASS_SECONDS;
             NoteSimple tile = tiles[nextTile];
             tile.isClickable = songTime >= tile.time - SCREEN_SECONDS;
             if (songTime > tile.time + PASS_SECONDS)
@@ -122,6 +137,7 @@ namespace Evvezo.PianoChallenge
                 {
                     SyncToRoom(GameStatus.GAME_DIE);
                     MessageBus.Annouce(new Message(MessageBusType.OnMeDieOnline));
+                    EndPlay();
                 }
                 else if (OnGameOver != null)
                 {
@@ -140,9 +156,62 @@ namespace Evvezo.PianoChallenge
             nextTile++;
             if (nextTile < tiles.Count)
                 return;
-            ui.gameplayState = GameplayState.FINISHED;
             RecordScore();
+            if (Counter.GetQuantity(Counter.KeyScore) < tiles.Count * (MAX_CROWNS + 1))
+            {
+                NextPass();
+                return;
+            }
+            ui.gameplayState = GameplayState.FINISHED;
+            if (InBattle)
+                EndPlay();
             SendMessageUpwards("EndGame");
+        }
+
+        /// <summary>
+        /// The song goes on from its first tile, with no start tile.
+        /// </summary>
+        private void NextPass()
+        {
+            foreach (NoteSimple tile in tiles)
+            {
+                tile.isFinish = false;
+                tile.gameObject.SetActive(true);
+            }
+            nextTile = 0;
+            songTime -= passSeconds;
+            LayOutBonus();
+        }
+
+        /// <summary>
+        /// The pass's bonus tile, of a random type, comes at the time of one of its tiles.
+        /// </summary>
+        private void LayOutBonus()
+        {
+            bonus.bonusType = (BonusType)UnityEngine.Random.Range(0, (int)BonusType.ThreeDiamonds + 1);
+            bonus.time = tiles[UnityEngine.Random.Range(0, tiles.Count)].time;
+            bonus.isClickable = false;
+            bonus.isFinish = false;
+            bonus.gameObject.SetActive(true);
+        }
+
+        /// <summary>
+        /// The play has ended: the usage counters hear it, and a single-player play adds its score
+        /// once as exp, the levels it reaches opening over the result screen.
+        /// </summary>
+        internal void EndPlay()
+        {
+            FirebaseHelper.MarkGameplayEnd();
+            FirebaseHelper.IncreaseSongEnds();
+            if (InBattle)
+                return;
+            int score = Counter.GetQuantity(Counter.KeyScore);
+            ProfileHelper profile = SingletonMono<ProfileHelper>.Instance;
+            List<int> levels = profile.AddExpForUser(score, SingletonMono<GameManager>.Instance.configUserLevel);
+            profile.MarkUserDataChanged();
+            MessageBus.Annouce(new Message(MessageBusType.ExpIncreased, score));
+            if (levels.Count > 0)
+                SingletonMono<SceneManager>.Instance.OpenPopup(ProjectConstants.Scenes.LevelUpPopUp, levels);
         }
 
         public void PauseGame(bool pause)
@@ -176,12 +245,14 @@ namespace Evvezo.PianoChallenge
         }
 
         /// <summary>
-        /// Keeps the song's best score and stars in the profile: a star for each third of the tiles.
+        /// Keeps the song's best score, stars and crowns in the profile: a star for each third of the
+        /// first pass's tiles and a crown for each further full pass.
         /// </summary>
         private void RecordScore()
         {
             int score = Counter.GetQuantity(Counter.KeyScore);
-            int stars = score * 3 / tiles.Count;
+            int stars = Math.Min(score * 3 / tiles.Count, 3);
+            int crowns = Math.Min(Math.Max(score / tiles.Count - 1, 0), MAX_CROWNS);
             string songId = CachedLevelData.songData.storeID;
             ProfileHelper profile = SingletonMono<ProfileHelper>.Instance;
             ScoreItemModel record = profile.ListHighScore.Find(item => item.itemName == songId);
@@ -192,6 +263,7 @@ namespace Evvezo.PianoChallenge
             }
             record.highestScore = Math.Max(record.highestScore, score);
             record.highestStar = Math.Max(record.highestStar, stars);
+            record.highestCrown = Math.Max(record.highestCrown, crowns);
             profile.MarkUserDataChanged();
         }
     }

@@ -70,6 +70,7 @@ namespace Evvezo.PianoChallenge
         {
             InGameUIController.instance.gameplayState = GameplayState.FINISHED;
             SingletonMono<SceneManager>.Instance.OpenScene(ProjectConstants.Scenes.ResultUI);
+            gameplay.EndPlay();
             SingletonMono<SceneManager>.Instance.MainMenu.ResetBackgroundColor();
         }
 
