@@ -14,7 +14,7 @@ namespace Game.Tests
     public class SongRowTests : EngineTest
     {
         /// <summary>The row's star and crown slots: an icon and its grey slot for each of three.</summary>
-        static SongItemView Row()
+        internal static SongItemView Row()
         {
             Host.Prepare<SongItemView>(row =>
             {

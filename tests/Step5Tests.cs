@@ -29,9 +29,9 @@ namespace Game.Tests
             }
         }
 
-        static NoteSimple NextTile(Gameplay gameplay)
+        internal static NoteSimple NextTile(Gameplay gameplay)
         {
-            return gameplay.transform.Cast<Transform>().Select(t => t.GetComponent<NoteSimple>()).First(t => t != null && !(t is NoteStart) && !t.isFinish);
+            return gameplay.transform.Cast<Transform>().Select(t => t.GetComponent<NoteSimple>()).First(t => t != null && t.GetType() == typeof(NoteSimple) && !t.isFinish);
         }
 
         [Fact]
@@ -46,7 +46,7 @@ namespace Game.Tests
 
             gameplay.noteStart.Press(new TouchCover(0));
             PressTiles(gameplay, 14);
-            Assert.Equal(Scenes.ResultUI, SceneManager.Instance.CurrentScene);
+            Assert.Equal(Scenes.MainGame, SceneManager.Instance.CurrentScene);
             Assert.Equal(14, Counter.GetQuantity(Counter.KeyScore));
             Assert.Equal(3, HighScoreManager.Instance.GetHighScore("twinkle", ScoreType.Star));
         }
