@@ -14,7 +14,8 @@ namespace Game.Tests
     {
         /// <summary>
         /// The home panels, the SongList one hidden until the start opens it and holding the list
-        /// with its row prefab and grid; the game starts and the grid's rows are handed back.
+        /// with its row prefab and grid; the game starts, not for the first time, and the grid's rows
+        /// are handed back.
         /// </summary>
         static List<SongItemView> StartOnSongList()
         {
@@ -22,6 +23,7 @@ namespace Game.Tests
             panel.SetActive(false);
             SongRowTests.PrepareRows();
             SongListController list = panel.AddComponent<SongListController>();
+            PlayerPrefs.SetInt("Launched", 1);
             StartGame();
             return GetField<UIGrid>(list, "grid").transform.Cast<Transform>().Select(t => t.GetComponent<SongItemView>()).ToList();
         }

@@ -13,7 +13,7 @@ namespace Game.Tests
 {
     public class SongRowTests : EngineTest
     {
-        static SongItemView Row()
+        internal static SongItemView Row()
         {
             PrepareRows();
             return new GameObject("row").AddComponent<SongItemView>();
