@@ -89,7 +89,7 @@ namespace BestHTTP.SocketIO
             if (room == null)
             {
                 List<SongDataModel> songs = JsonUtility.FromJson<StoreDataModel>(((TextAsset)Resources.Load("StoreData")).text).listAllSongs;
-                room = new DataRoomInfor { room_id = "room" + ++roomsMade, owner_room_id = player.sid, max = RoomSize, time_auto_start = AutoStartSeconds, song_id = songs[UnityEngine.Random.Range(0, songs.Count)].ID };
+                room = new DataRoomInfor { room_id = "room" + ++roomsMade, owner_room_id = player.sid, time_auto_start = AutoStartSeconds, song_id = songs[UnityEngine.Random.Range(0, songs.Count)].ID };
                 rooms.Add(room);
                 Timing.RunCoroutine(AutoStart(room));
             }
@@ -97,7 +97,6 @@ namespace BestHTTP.SocketIO
             player.game_status = (int)GameStatus.WAITING;
             player.is_ready = false;
             room.list_player_view.Add(player);
-            room.count = room.list_player_view.Count;
             return room;
         }
 
@@ -118,8 +117,7 @@ namespace BestHTTP.SocketIO
         {
             player.is_ready = true;
             player.game_status = (int)GameStatus.PLAYING;
-            room.num_mem_ready = room.list_player_view.Count(p => p.is_ready);
-            if (room.num_mem_ready == room.list_player_view.Count)
+            if (room.list_player_view.All(p => p.is_ready))
                 Tell(room, "205", new GeneralEmitFromServer { an_room_ready_to_play = new ANNOUCERoomReadyToPlay { room_id = room.room_id, room = room } });
         }
 
@@ -156,8 +154,7 @@ namespace BestHTTP.SocketIO
         void Leave(DataPlayerInfor player, DataRoomInfor room)
         {
             room.list_player_view.Remove(player);
-            room.count = room.list_player_view.Count;
-            if (room.count == 0)
+            if (room.list_player_view.Count == 0)
             {
                 rooms.Remove(room);
                 return;
