@@ -151,6 +151,42 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AWholePassWhileTheOtherPlaysOnFinishesTheMatchAndPaysTheWinnerOnce()
+        {
+            StartGame();
+            MultiPlayerJoinRoomHandler lobby = Lobby();
+            BobJoins();
+            lobby.GoPlayBtnTap();
+            Host.Step();
+            BobSends(new GeneralRequest { rq_pla_rd_sync_to_play = new REQUESTPlayerReadySyncToPlay { total_node = 100 } });
+            Host.Run(4.5f);
+            int diamonds = ProfileHelper.Instance.CurrentDiamond;
+            Gameplay gameplay = GetField<Gameplay>(Scene<OnlMainGameController>("OnlineMainGame"), "gameplay");
+            PlayTests.PressTiles(gameplay, gameplay.GetTotalTitles());
+            Host.Step();
+            Assert.Equal("206", heard.Last());
+            Host.Run(2.1f);
+            var winnerRow = GetField<ResultOnlineController>(Scene<OnlMainGameController>("OnlineMainGame"), "result").listItem[0];
+            Assert.Equal("+16", GetField<UILabel>(winnerRow, "lbRuby").text);
+            Assert.Equal(diamonds + 16, ProfileHelper.Instance.CurrentDiamond);
+        }
+
+        [Fact]
+        public void ASecondPlayerJoiningLeavesTheCountdownAtTheRoomsOwnStart()
+        {
+            StartGame();
+            MultiPlayerJoinRoomHandler lobby = Lobby();
+            Host.Run(3f);
+            BobJoins();
+            Assert.Equal(7, lobby.getRemainingTime());
+            Host.Run(6.5f);
+            Assert.Equal(Scenes.JoinRoom, SceneManager.Instance.CurrentScene);
+            Host.Run(0.5f);
+            Assert.Equal(Scenes.OnlineMainGame, SceneManager.Instance.CurrentScene);
+            Assert.Equal("202", heard.Last());
+        }
+
+        [Fact]
         public void ExitLeavesTheRoomAndARoomStartsByItselfAfterItsTime()
         {
             StartGame();

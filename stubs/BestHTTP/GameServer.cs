@@ -25,6 +25,10 @@ namespace BestHTTP.SocketIO
         readonly List<DataRoomInfor> rooms = new List<DataRoomInfor>();
         // The signed-in players by their sockets.
         readonly Dictionary<Socket, DataPlayerInfor> players = new Dictionary<Socket, DataPlayerInfor>();
+        // When each room starts by itself, in Time.time. Messages compare by value, so these go by reference.
+        readonly Dictionary<DataRoomInfor, float> autoStartTimes = new Dictionary<DataRoomInfor, float>(ReferenceEqualityComparer.Instance);
+        // The tiles of each player's song, sent when it is ready to play.
+        readonly Dictionary<DataPlayerInfor, int> totalNodes = new Dictionary<DataPlayerInfor, int>(ReferenceEqualityComparer.Instance);
         int roomsMade;
 
         public void OnEmit(Socket socket, string eventName, List<byte[]> attachments, Action<byte[]> ack)
@@ -48,7 +52,7 @@ namespace BestHTTP.SocketIO
                 player.level = join.level;
                 room = Seat(player);
                 response.rs_player_join_room = new RESPONSEPlayerJoinRoom { room = room };
-                Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } }, player);
+                TellJoinStatus(room, player);
             }
             else if (room != null)
             {
@@ -72,7 +76,7 @@ namespace BestHTTP.SocketIO
             else if (request.rq_change_room_to_play != null && room.owner_room_id == player.sid && room.status == Waiting)
                 MoveToGameplay(room);
             else if (request.rq_pla_rd_sync_to_play != null)
-                Ready(player, room);
+                Ready(player, room, request.rq_pla_rd_sync_to_play.total_node);
             else if (request.rq_broadcast_behavior != null)
                 Sync(player, room, request.rq_broadcast_behavior.sync_data);
         }
@@ -89,8 +93,9 @@ namespace BestHTTP.SocketIO
             if (room == null)
             {
                 List<SongDataModel> songs = JsonUtility.FromJson<StoreDataModel>(((TextAsset)Resources.Load("StoreData")).text).listAllSongs;
-                room = new DataRoomInfor { room_id = "room" + ++roomsMade, owner_room_id = player.sid, time_auto_start = AutoStartSeconds, song_id = songs[UnityEngine.Random.Range(0, songs.Count)].ID };
+                room = new DataRoomInfor { room_id = "room" + ++roomsMade, owner_room_id = player.sid, song_id = songs[UnityEngine.Random.Range(0, songs.Count)].ID };
                 rooms.Add(room);
+                autoStartTimes[room] = Time.time + AutoStartSeconds;
                 Timing.RunCoroutine(AutoStart(room));
             }
             player.score = 0;
@@ -102,7 +107,7 @@ namespace BestHTTP.SocketIO
 
         IEnumerator<float> AutoStart(DataRoomInfor room)
         {
-            yield return Timing.WaitForSeconds(room.time_auto_start);
+            yield return autoStartTimes[room];
             if (room.status == Waiting && rooms.Contains(room))
                 MoveToGameplay(room);
         }
@@ -113,8 +118,9 @@ namespace BestHTTP.SocketIO
             Tell(room, "202", new GeneralEmitFromServer { an_room_move_to_gplay = new ANNOUCERoomMoveToGameplay { room_id = room.room_id, room = room } });
         }
 
-        void Ready(DataPlayerInfor player, DataRoomInfor room)
+        void Ready(DataPlayerInfor player, DataRoomInfor room, int totalNode)
         {
+            totalNodes[player] = totalNode;
             player.is_ready = true;
             player.game_status = (int)GameStatus.PLAYING;
             if (room.list_player_view.All(p => p.is_ready))
@@ -129,13 +135,24 @@ namespace BestHTTP.SocketIO
             player.bad = data.bad;
             player.game_status = data.game_status;
             Tell(room, "207", new GeneralEmitFromServer { an_sync_behavior_room = new ANNOUCESyncBehaviorToRoom { room_id = room.room_id, new_sync_data = { player } } });
-            FinishIfAllDied(room);
+            // A total of 0 was not sent.
+            if (totalNodes.TryGetValue(player, out int totalNode) && totalNode > 0 && player.score >= totalNode)
+                Finish(room);
+            else
+                FinishIfAllDied(room);
         }
 
-        /// <summary>When every player in a match has died, the room finishes with their scores and closes.</summary>
+        /// <summary>When every player in a match has died, the room finishes.</summary>
         void FinishIfAllDied(DataRoomInfor room)
         {
-            if (room.status != Playing || room.list_player_view.Any(p => p.game_status != (int)GameStatus.GAME_DIE))
+            if (room.list_player_view.All(p => p.game_status == (int)GameStatus.GAME_DIE))
+                Finish(room);
+        }
+
+        /// <summary>A match finishes with every player's latest score and status, and its room closes.</summary>
+        void Finish(DataRoomInfor room)
+        {
+            if (room.status != Playing)
                 return;
             rooms.Remove(room);
             Tell(room, "206", new GeneralEmitFromServer { an_room_finish = new ANNOUCERoomFinish { room_id = room.room_id, room = room } });
@@ -161,8 +178,15 @@ namespace BestHTTP.SocketIO
             }
             if (room.owner_room_id == player.sid)
                 room.owner_room_id = room.list_player_view[0].sid;
-            Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } });
+            TellJoinStatus(room);
             FinishIfAllDied(room);
+        }
+
+        /// <summary>Tells the room who sits in it and the seconds left until it starts by itself, rounded up.</summary>
+        void TellJoinStatus(DataRoomInfor room, DataPlayerInfor leftOut = null)
+        {
+            room.time_auto_start = (int)Math.Ceiling(autoStartTimes[room] - Time.time);
+            Tell(room, "201", new GeneralEmitFromServer { an_room_join_status = new ANNOUCERoomJoinStatus { room_id = room.room_id, room = room } }, leftOut);
         }
 
         /// <summary>Sends the event to every player in the room but the one left out; it arrives in the next frame.</summary>
