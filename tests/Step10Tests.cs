@@ -50,6 +50,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheFreeSongsNotificationMakesItsRowPlayableWithItsTimeCountingDown()
+        {
+            SongItemView canon = StartOnSongList()[3];
+            Assert.True(GetField<GameObject>(canon, "lockBG").activeSelf);
+            Host.Pause(true);
+            AndroidDevice.clickedNotificationId = 2;
+            Host.Pause(false);
+            // The player reads the popup for two seconds of the device's clock.
+            SetField(DailyRewardManager.Instance, "freeSongStartTime", DateTime.Now.AddSeconds(-2));
+            Scene<DailyFreeSongPopup>("DailyFreeSongPopup").Close();
+            Assert.True(GetField<GameObject>(canon, "btnPlayObj").activeSelf);
+            UILabel time = GetField<UILabel>(canon, "timeText");
+            string shown = time.text;
+            Host.Run(2f);
+            Assert.NotEqual(shown, time.text);
+        }
+
+        [Fact]
         public void TappingAnUnlockedRowPlaysItsSongAndALevelLockedRowNothing()
         {
             List<SongItemView> rows = StartOnSongList();

@@ -26,6 +26,10 @@ namespace Game.Tests
             {
                 GetField<GameObject>(row, "bannerHot").AddComponent<UILabel>();
                 GetField<GameObject>(row, "bannerNew").AddComponent<UILabel>();
+                // The price label sits in a box of its own, which a free row hides.
+                Transform price = new GameObject("price").transform;
+                price.SetParent(row.transform);
+                GetField<UILabel>(row, "priceRuby").transform.SetParent(price);
                 foreach (string slots in new[] { "starImages", "crownImages" })
                     for (int i = 0; i < 6; i++)
                         new GameObject("slot" + i).AddComponent<UISprite>().transform.SetParent(GetField<GameObject>(row, slots).transform);

@@ -1,5 +1,6 @@
 using System;
 using DG.Tweening;
+using Evvezo.Utils.MessageBus;
 using UnityEngine;
 
 namespace Evvezo.PianoChallenge
@@ -93,6 +94,7 @@ namespace Evvezo.PianoChallenge
 		public void Close()
 		{
 			SingletonMono<SceneManager>.Instance.CloseScene ( );
+			MessageBus.Annouce ( new Message ( MessageBusType.SongUnlocked, DailyRewardManager.Instance.FreeSongLimitedTime ) );
 		}
 
 	}

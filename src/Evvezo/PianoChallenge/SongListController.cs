@@ -36,11 +36,13 @@ namespace Evvezo.PianoChallenge
             grid.Reposition();
 
             SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
+            SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.SongUnlocked, OnUserDataChanged);
         }
 
         private void OnDisable()
         {
             SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, OnUserDataChanged);
+            SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.SongUnlocked, OnUserDataChanged);
         }
 
         private void OnUserDataChanged(Message msg)
