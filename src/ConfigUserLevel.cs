@@ -56,7 +56,11 @@ public class ConfigUserLevel : GConfigDataTable<ConfigUserLevelItem>
             lv++;
             lvConfig = GetConfigUserByLevel(lv);
             if (lvConfig == null)
+            {
+                // The table ended without a top row, so the last row is the top level.
+                lv--;
                 break;
+            }
         }
         return lv;
     }

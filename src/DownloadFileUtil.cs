@@ -96,7 +96,8 @@ public class DownloadFileUtil : SingletonMono<DownloadFileUtil>
                 yield return new WaitForSeconds(0.1f);
             }
             
-            // An error only marks failure. The loop runs on until isDone or the stall limit.
+            // An error only marks failure. The loop runs on until isDone or the stall limit, and the
+            // check after it catches an error that arrives with isDone.
             if(!string.IsNullOrEmpty(w.error))
             {
                 isFailDownload = true;
@@ -106,9 +107,10 @@ public class DownloadFileUtil : SingletonMono<DownloadFileUtil>
             yield return null;
         }
 
-        // Only successful downloads are cached.
-        if(isFailDownload == true)
+        // Only successful downloads are cached. An error that came with the last pass counts too.
+        if(isFailDownload == true || !string.IsNullOrEmpty(w.error))
         {
+            w.Dispose();
             RetryAttempDownloadFile(url,resultCallback,processCallback,secondTimeout,maxRetry,retryCount);
         }
         else

@@ -178,6 +178,7 @@ public class M_S_Chat_Room : M_S_Base {
     }
 
     public M_S_Chat_Room(M_S_Chat_Room data) {
+        this.room_id = data.room_id;
         this.user_chat_sid = data.user_chat_sid;
         this.content = data.content;
         this.result_code = data.result_code;

@@ -81,7 +81,9 @@ public class MidiParser : MonoBehaviour
                     else if (midiEvent.midiChannelEvent == CSSynth.Midi.MidiHelper.MidiChannelEvent.Note_Off)
                     {
                         // Pairs with the most recent open Note_On of this number. A Note_Off with
-                        // no earlier Note_On for that number throws here.
+                        // no open Note_On for that number is skipped.
+                        if (!MatchNodes.ContainsKey(nodeID) || MatchNodes[nodeID].Count == 0)
+                            continue;
                         MidiEvent midiEventNoteOn = MatchNodes[nodeID].Pop();
                         float appearTime = midiEventNoteOn.deltaTimeFromStart * tempo;
                         // Still in ticks at this point; converted to seconds below.

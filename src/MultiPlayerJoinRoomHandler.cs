@@ -170,7 +170,7 @@ public class MultiPlayerJoinRoomHandler : SSController
                 }
                 catch (Exception)
                 {
-                    // hide all errors
+                    OnConnectionError();
                 }
             });
         });

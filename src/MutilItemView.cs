@@ -64,6 +64,7 @@ public class MutilItemView : MonoBehaviour
     }
 
     private int lastShownTime = 0;
+    private int chatShown = 0;
 
     private void Update()
     {
@@ -80,10 +81,13 @@ public class MutilItemView : MonoBehaviour
     private void DownloadFacebookAvatar(string id)
     {
         string path = "http://graph.facebook.com/" + id + "/picture?type=normal";
+        string playerId = m_idPlayer;
+        this.avatarSprite.mainTexture = defaultAvatar;
 
         Singleton<ResourceLoaderManager>.Instance.DownLoadTexture(path, texture =>
         {
-            if (texture != null)
+            // A download that ends after the slot went to another player is dropped.
+            if (texture != null && m_idPlayer == playerId)
             {
                 avatarSprite.mainTexture = texture;
             }
@@ -120,7 +124,9 @@ public class MutilItemView : MonoBehaviour
 
         chat.SetActive(true);
 
-        DOTween.Sequence().AppendInterval(1.5f).OnComplete(() => { chat.SetActive(false); }).Play();
+        // Only the timer of the newest message hides the bubble.
+        int shown = ++chatShown;
+        DOTween.Sequence().AppendInterval(1.5f).OnComplete(() => { if (shown == chatShown) chat.SetActive(false); }).Play();
 
     }
 }

@@ -84,7 +84,7 @@ class NotificationManager : Singleton<NotificationManager>
 
 		if (db.pns.Count < 2)
 		{
-			for (int i = db.pns.Count; i < 4; i++)
+			for (int i = db.pns.Count; i < 2; i++)
 			{
 				db.pns.Add(new PN(i + 1));
 			}

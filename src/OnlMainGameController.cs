@@ -207,7 +207,7 @@ public class OnlMainGameController : SSController
         countdown.StartCountDown(3);
         inGamePlayerControll.Setup();
         inGamePlayerControll.Refresh();
-        AnalyticsHelper.Instance.LogBattleStart(AvNetworkManager.Instance.SID == AvNetworkManager.Instance.Room.owner_room_id);
+        AnalyticsHelper.Instance.LogBattleStart(AvNetworkManager.Instance.Room != null && AvNetworkManager.Instance.SID == AvNetworkManager.Instance.Room.owner_room_id);
 
         if (AvNetworkManager.Instance.Room != null)
         {

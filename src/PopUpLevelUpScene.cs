@@ -68,6 +68,7 @@ public class PopUpLevelUpScene : SSController
         var listSong = Evvezo.PianoChallenge.GameManager.Instance.StoreData.GetSongDataModelByLevel(level);
         if (listSong != null && listSong.Count > 0)
         {
+            newSong = listSong[0];
             Evvezo.PianoChallenge.SceneManager.Instance.OpenPopup(ProjectConstants.Scenes.UnlockSongPopup, listSong);
         }
     }
@@ -90,14 +91,17 @@ public class PopUpLevelUpScene : SSController
     }
 
     /// <summary>
-    /// Order matters: the unlock popup needs the first level before RemoveAt drops it, so the list
-    /// must not be empty here.
+    /// Order matters: the unlock popup needs the first level before RemoveAt drops it. A null or
+    /// empty list only closes the popup.
     /// </summary>
     public void ClosePopUp() {
         initialized = false;
         Evvezo.PianoChallenge.SceneManager.Instance.CloseScene();
-        SetSongListUnlock(ListLevelUp[0]);
-        ListLevelUp.RemoveAt(0);
+        if (ListLevelUp != null && ListLevelUp.Count > 0)
+        {
+            SetSongListUnlock(ListLevelUp[0]);
+            ListLevelUp.RemoveAt(0);
+        }
         Evvezo.Utils.MessageBus.MessageBus.Annouce(new Evvezo.Utils.MessageBus.Message(MessageBusType.SongUnlocked, newSong));
 
     }

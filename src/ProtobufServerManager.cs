@@ -208,7 +208,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
             eQuickChat.Process();
         }
         catch(Exception ex){
-
+            Debug.LogError("***OnJoin_Room_Status failed: " + ex);
         }
     }
 

@@ -51,6 +51,7 @@ public class SocialPost : MonoBehaviour
         tex.ReadPixels(new Rect(0, 0, width, height), 0, 0);
         tex.Apply();
         this.screenShot = tex.EncodeToPNG();
+        Destroy(tex);
         this.isTakingScreenshot = false;
         // The waiting indicator stays on until EndProcess or SendCancel.
         waitingObject.SetActive(true);

@@ -184,6 +184,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
     {
         this.leaderboards = new Dictionary<string, SongLeaderboard>();
         StoreCache();
+        this.leaderboards = null;
         RequestFriendRecords();
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Evvezo.PianoChallenge;
@@ -71,7 +72,7 @@ namespace Game.Tests
         public void TheFreeSongCountsDownAndStaysPlayable()
         {
             StartGame();
-            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1)) + "_canon_7200");
+            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1), CultureInfo.InvariantCulture) + "_canon_7200");
             DailyRewardManager.Instance.Init();
             SongItemView row = Row();
             row.Set(1, Song("canon"));
@@ -150,6 +151,16 @@ namespace Game.Tests
             popup.DoubleRewardVideo();
             Assert.Null(GameObject.Find("LevelUpPopUp"));
             Assert.Equal(20, ProfileHelper.Instance.CurrentDiamond);
+        }
+
+        [Fact]
+        public void AnEmptyListClosesOnlyThePopupItself()
+        {
+            StartGame();
+            SceneManager.Instance.OpenPopup(Scenes.ExitPopup, null);
+            SceneManager.Instance.OpenPopup(Scenes.LevelUpPopUp, new List<int>());
+            Assert.Null(GameObject.Find("LevelUpPopUp"));
+            Assert.NotNull(GameObject.Find("ExitPopup"));
         }
     }
 }

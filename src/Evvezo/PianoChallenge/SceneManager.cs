@@ -89,7 +89,7 @@ namespace Evvezo.PianoChallenge
 
         public void OpenPopup(Scenes scene, object data)
         {
-            popups.Add(Open(scene, data, true));
+            Open(scene, data, true);
         }
 
         /// <summary>
@@ -140,6 +140,9 @@ namespace Evvezo.PianoChallenge
             string name = SceneNames.GetSceneName(scene);
             AnalyticsHelper.Instance.LogOpenScene(name, isPopup);
             SSController controller = (SSController)new GameObject(name).AddComponent(type);
+            // A popup is on the stack before OnSet, so one that closes itself there closes itself.
+            if (isPopup)
+                popups.Add(controller);
             controller.OnSet(data);
             controller.OnEnableFS();
             return controller;
