@@ -145,6 +145,12 @@ namespace Game.Tests
             BattleManager.Instance.Reload();
             Assert.Equal(0, BattleManager.Instance.TodayBattles);
             Assert.False(BattleManager.Instance.DailyRewardClaimed);
+
+            // A claim from yesterday with the app kept open past midnight leaves today's reward open.
+            SetField(BattleManager.Instance, "dailyBattleRewardClaimed", true);
+            SetField(BattleManager.Instance, "lastBattleDate", DateTime.Today.AddDays(-1));
+            BattleManager.Instance.OnBattlePlayed();
+            Assert.False(BattleManager.Instance.DailyRewardClaimed);
         }
     }
 
@@ -420,6 +426,10 @@ namespace Game.Tests
             Assert.Equal(new[] { typeof(M_S_HasError), typeof(M_S_Sync_Room_Status), typeof(M_S_Chat_Room), typeof(M_S_SyncUserBehavior), typeof(M_S_Finish) }, heard.Select(d => d.GetType()));
             Assert.Equal(3, ((M_S_Sync_Room_Status)heard[1]).result_code);
             Assert.Equal(2, ((M_S_Finish)heard[4]).room.list_player_view.Count);
+
+            // A copy of this room's chat message is this room's too.
+            new M_S_Chat_Room((M_S_Chat_Room)heard[2]).Process();
+            Assert.Equal(6, heard.Count);
         }
     }
 }

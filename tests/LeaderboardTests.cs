@@ -148,6 +148,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AFriendBoardHeldAlreadyShowsOnTheFriendTab()
+        {
+            StartGame();
+            GameObject popup = OpenPopup();
+            var board = new LeaderboardModel { records = new List<PlayerRecord> { new PlayerRecord("ann", "Ann", 1, 0), new PlayerRecord(SystemHelper.deviceUniqueID, "Me", 0, 0) } };
+            SetField(LeaderboardManager.Instance.FriendLeaderboard, "leaderboard", board);
+            popup.GetComponent<LeaderBoardPopup>().OpenFriendTab();
+            Assert.True(Part(popup, "friendTab").activeSelf);
+            Assert.True(Part(Part(popup, "friendTab"), "listView").activeSelf);
+        }
+
+        [Fact]
+        public void AFailedFacebookLoginFinishesWithoutASignIn()
+        {
+            StartGame();
+            var heard = new List<MessageBusType>();
+            foreach (MessageBusType type in new[] { MessageBusType.FacebookLoggedIn, MessageBusType.UserDataLinked, MessageBusType.LoginFinished })
+                MessageBus.Instance.Subscribe(type, m => heard.Add(m.messageType));
+            ProfileHelper.Instance.LoginFacebook();
+            Assert.Equal(new[] { MessageBusType.LoginFinished }, heard);
+            Assert.False(ProfileHelper.Instance.IsLoggingIn);
+        }
+
+        [Fact]
         public void TheGlobalBoardComesSortedAndRankedFromTheCloudAndIsCachedForTheNextOpening()
         {
             StartGame();

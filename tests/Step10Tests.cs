@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Evvezo.PianoChallenge;
 using Evvezo.Utils;
@@ -31,8 +32,8 @@ namespace Game.Tests
         [Fact]
         public void TheListShowsARowPerStoreSongWithItsLockPriceDiscountAndFreeTime()
         {
-            PlayerPrefs.SetString("daily discount song", Convert.ToString(DateTime.Now) + "_elise_0");
-            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1)) + "_canon_7200");
+            PlayerPrefs.SetString("daily discount song", Convert.ToString(DateTime.Now, CultureInfo.InvariantCulture) + "_elise_0");
+            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1), CultureInfo.InvariantCulture) + "_canon_7200");
             List<SongItemView> rows = StartOnSongList();
             Assert.Equal(new[] { "twinkle", "ode", "minuet", "canon", "elise", "jingle" }, rows.Select(r => r.Song.storeID));
             Assert.Equal(new[] { false, false, true, true, true, true }, rows.Select(r => GetField<GameObject>(r, "lockBG").activeSelf));

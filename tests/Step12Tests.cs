@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Evvezo.PianoChallenge;
 using Parse;
 using ProjectConstants;
@@ -35,9 +36,9 @@ namespace Game.Tests
             for (int day = 1; day <= 10; day++)
             {
                 Restart();
-                PlayerPrefs.SetString("First Launch Time", Convert.ToString(DateTime.Now.AddDays(-day - 1)));
-                PlayerPrefs.SetString("daily discount song", Convert.ToString(DateTime.Now.AddDays(-1)) + "_canon_1");
-                PlayerPrefs.SetString("DailyReward", Convert.ToString(DateTime.Now) + "_0");
+                PlayerPrefs.SetString("First Launch Time", Convert.ToString(DateTime.Now.AddDays(-day - 1), CultureInfo.InvariantCulture));
+                PlayerPrefs.SetString("daily discount song", Convert.ToString(DateTime.Now.AddDays(-1), CultureInfo.InvariantCulture) + "_canon_1");
+                PlayerPrefs.SetString("DailyReward", Convert.ToString(DateTime.Now, CultureInfo.InvariantCulture) + "_0");
                 PlayerPrefs.Save();
                 StartGame();
                 Assert.Equal("elise", DailyRewardManager.Instance.DiscountSongToday.storeID);

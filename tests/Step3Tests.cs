@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Evvezo.PianoChallenge;
 using ProjectConstants;
@@ -12,7 +13,7 @@ namespace Game.Tests
     {
         static void SaveDay(string key, DateTime day, string rest)
         {
-            PlayerPrefs.SetString(key, Convert.ToString(day) + "_" + rest);
+            PlayerPrefs.SetString(key, Convert.ToString(day, CultureInfo.InvariantCulture) + "_" + rest);
             PlayerPrefs.SetInt("Launched", 1);
             PlayerPrefs.Save();
         }
@@ -44,6 +45,7 @@ namespace Game.Tests
             DailyRewardItemView[] items = GiveItems(popup);
             Assert.Equal(new[] { "claimable", "locked", "locked" }, items.Take(3).Select(State));
 
+            Assert.False(DailyRewardManager.Instance.CheckFirstReward());
             popup.Claim();
             Assert.Null(Scene<DailyRewardPopUp>("DailyRewardPopUp"));
             Assert.Null(GameObject.Find("DailyDiscountPopup"));
@@ -80,6 +82,27 @@ namespace Game.Tests
             Assert.False(DailyRewardManager.Instance.Claimable);
             Assert.Null(GameObject.Find("DailyRewardPopUp"));
         }
+
+        [Fact]
+        public void AClaimSavedUnderOneLanguageReadsBackUnderAnother()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("en-US");
+                StartGame();
+                Scene<DailyRewardPopUp>("DailyRewardPopUp").Claim();
+
+                Restart();
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                StartGame();
+                Assert.False(DailyRewardManager.Instance.Claimable);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+        }
     }
 
     public class DailyDiscountTests : EngineTest
@@ -87,8 +110,8 @@ namespace Game.Tests
         /// <summary>A start on a later day than the first, with today's reward already claimed.</summary>
         static void StartOnALaterDay()
         {
-            PlayerPrefs.SetString("First Launch Time", Convert.ToString(DateTime.Now.AddDays(-3)));
-            PlayerPrefs.SetString("DailyReward", Convert.ToString(DateTime.Now) + "_0");
+            PlayerPrefs.SetString("First Launch Time", Convert.ToString(DateTime.Now.AddDays(-3), CultureInfo.InvariantCulture));
+            PlayerPrefs.SetString("DailyReward", Convert.ToString(DateTime.Now, CultureInfo.InvariantCulture) + "_0");
             PlayerPrefs.SetInt("Launched", 1);
             PlayerPrefs.Save();
             StartGame();
@@ -133,6 +156,18 @@ namespace Game.Tests
             Assert.Null(DailyRewardManager.Instance.DiscountSongToday);
             Assert.Null(GameObject.Find("DailyDiscountPopup"));
         }
+
+        [Fact]
+        public void TheOfferTestOpensTheOfferWhileItIsNotShownToday()
+        {
+            PlayerPrefs.SetString("First Launch Time", Convert.ToString(DateTime.Now.AddDays(-3), CultureInfo.InvariantCulture));
+            PlayerPrefs.SetInt("Launched", 1);
+            PlayerPrefs.Save();
+            StartGame();
+            Assert.Null(GameObject.Find("DailyDiscountPopup"));
+            DailyRewardManager.Instance.TestDiscountPopup2();
+            Assert.NotNull(Scene<DailyDiscountPopup>("DailyDiscountPopup"));
+        }
     }
 
     public class FreeSongTests : EngineTest
@@ -160,7 +195,7 @@ namespace Game.Tests
             Assert.False(play.enabled);
 
             // A minute into the window, as the clock would be by then.
-            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1)) + "_canon_7200");
+            PlayerPrefs.SetString("Free song limited time", Convert.ToString(DateTime.Now.AddMinutes(-1), CultureInfo.InvariantCulture) + "_canon_7200");
             daily.Init();
             popup.Play();
             Assert.Equal(Scenes.MainGame, SceneManager.Instance.CurrentScene);

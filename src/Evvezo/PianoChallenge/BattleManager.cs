@@ -140,6 +140,7 @@ namespace Evvezo.PianoChallenge
                 dailyEventSent = 0;
                 lastBattleDate = DateTime.Today;
                 lastDailyBattles = 1;
+                dailyBattleRewardClaimed = false;
             }
 
             SaveDailyReward();

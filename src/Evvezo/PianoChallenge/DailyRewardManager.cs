@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Evvezo.Utils;
 using UnityEngine;
 
@@ -8,7 +9,8 @@ namespace Evvezo.PianoChallenge
     /// <summary>
     /// Lazily created singleton for three features: the daily login reward, the daily discount song
     /// and the time-limited free song. Each is saved in PlayerPrefs as a '_'-joined string that
-    /// begins with a Convert.ToString date, and loading depends on that format.
+    /// begins with a Convert.ToString date in the invariant culture, and loading depends on that
+    /// format.
     /// </summary>
     public class DailyRewardManager
     {
@@ -31,7 +33,7 @@ namespace Evvezo.PianoChallenge
         {
             if (firstTime)
             {
-                firstTime = true;
+                firstTime = false;
                 CheckToday();
                 return true;
             }
@@ -165,12 +167,12 @@ namespace Evvezo.PianoChallenge
             var firstLaunch = PlayerPrefs.GetString(FIRST_LAUNCH_TIME);
             if (string.IsNullOrEmpty(firstLaunch)) {
                 firstLaunchTime = DateTime.Now;
-                PlayerPrefs.SetString(FIRST_LAUNCH_TIME, Convert.ToString(firstLaunchTime));
+                PlayerPrefs.SetString(FIRST_LAUNCH_TIME, Convert.ToString(firstLaunchTime, CultureInfo.InvariantCulture));
             } else {
-                firstLaunchTime = Convert.ToDateTime(firstLaunch);
+                firstLaunchTime = Convert.ToDateTime(firstLaunch, CultureInfo.InvariantCulture);
                 if (firstLaunchTime.Year < 2017) {
                     firstLaunchTime = DateTime.Now;
-                    PlayerPrefs.SetString(FIRST_LAUNCH_TIME, Convert.ToString(firstLaunchTime));
+                    PlayerPrefs.SetString(FIRST_LAUNCH_TIME, Convert.ToString(firstLaunchTime, CultureInfo.InvariantCulture));
                 }
             }         
         }        
@@ -206,7 +208,7 @@ namespace Evvezo.PianoChallenge
         /// </summary>
         string SaveDailyReward()
         {
-            string saveDate = Convert.ToString(DateTime.Now) + "_" +  dayIndex;
+            string saveDate = Convert.ToString(DateTime.Now, CultureInfo.InvariantCulture) + "_" +  dayIndex;
             PlayerPrefs.SetString(KEY_DAILY_REWARD, saveDate);
             PlayerPrefs.Save();
             return saveDate;
@@ -261,10 +263,10 @@ namespace Evvezo.PianoChallenge
                 Reset();
             } else {
 
-                DateTime lastTime = Convert.ToDateTime(dataSaverDay[0]);
-                // Only day-of-year is compared. A negative difference restarts at day 0 and stays
+                DateTime lastTime = Convert.ToDateTime(dataSaverDay[0], CultureInfo.InvariantCulture);
+                // Whole calendar days are compared. A negative difference restarts at day 0 and stays
                 // claimable.
-                int dayDiff = DateTime.Now.DayOfYear - lastTime.DayOfYear;
+                int dayDiff = (DateTime.Now.Date - lastTime.Date).Days;
                 if(dayDiff < 0) {
                     // Hacked time
                     Development.Log ("[Daily discount] Hack detected. Congratulation ;). Enjoy your gift.");
@@ -352,7 +354,7 @@ namespace Evvezo.PianoChallenge
         public void TestDiscountPopup2()
         {
             if (!discountShownToday) {
-                TestDiscountPopup2();
+                TestDiscountPopup1();
             }
         }
 
@@ -411,7 +413,7 @@ namespace Evvezo.PianoChallenge
             if(discountSongToday == null) return;
             // Format "<now>_<storeID>_<1|0>". The loader reads fields 1 and 2, so storeID must not
             // contain '_'.
-            string dataSaverDay = Convert.ToString(DateTime.Now) + "_" +  discountSongToday.storeID + "_" + (discountShownToday ? "1" : "0");
+            string dataSaverDay = Convert.ToString(DateTime.Now, CultureInfo.InvariantCulture) + "_" +  discountSongToday.storeID + "_" + (discountShownToday ? "1" : "0");
             PlayerPrefs.SetString(DAILY_DISCOUNT_SONG, dataSaverDay);
             PlayerPrefs.Save();
         }
@@ -440,7 +442,7 @@ namespace Evvezo.PianoChallenge
                 Development.Log("[Daily discount] First discount song");
                 ResetDiscountSongToday();
             } else {
-                DateTime lastTime = Convert.ToDateTime(dataSaverDay[0]);
+                DateTime lastTime = Convert.ToDateTime(dataSaverDay[0], CultureInfo.InvariantCulture);
                 if(DateTime.Now.DayOfYear != lastTime.DayOfYear || DateTime.Now.Year != lastTime.Year) {
                     Development.Log("[Daily discount] A new day has come with another discount song");
                     ResetDiscountSongToday();
@@ -495,7 +497,7 @@ namespace Evvezo.PianoChallenge
                 Development.Log("[Free song] First free song");
                 freeSongLimitedTime = null;
             } else {
-                freeSongStartTime = Convert.ToDateTime(timePieces[0]);
+                freeSongStartTime = Convert.ToDateTime(timePieces[0], CultureInfo.InvariantCulture);
                 if(DateTime.Now.DayOfYear != freeSongStartTime.DayOfYear || DateTime.Now.Year != freeSongStartTime.Year) {
                     Development.Log("[Free song] A new day has come with another free song");
                     freeSongLimitedTime = null;
@@ -541,7 +543,7 @@ namespace Evvezo.PianoChallenge
             freeSongStartTime = DateTime.Now;
             // Format "<start>_<storeID>_<seconds>", which is the shape LoadFreeSongLimitedTime
             // parses.
-            string freeSongStr = Convert.ToString(freeSongStartTime) + "_" + freeSongLimitedTime.storeID + "_" + freeSongSeconds;
+            string freeSongStr = Convert.ToString(freeSongStartTime, CultureInfo.InvariantCulture) + "_" + freeSongLimitedTime.storeID + "_" + freeSongSeconds;
             PlayerPrefs.SetString(FREE_SONG_LIMITED_TIME, freeSongStr);
             PlayerPrefs.Save();
         }     

@@ -102,9 +102,14 @@ namespace Evvezo.PianoChallenge
             inactiveTabs[1].SetActive(true);
             requireText.gameObject.SetActive(false);
             facebookPanel.SetActive(false);
-            // Both views are hidden. The friend list appears only when OnFriendsLoaded fires.
+            // The global view is hidden. A friend board held already shows at once; otherwise the
+            // friend list appears when OnFriendsLoaded fires.
             globalTab.Hide();
-            friendTab.Hide();
+            var leadboard = Singleton<LeaderboardManager>.Instance.FriendLeaderboard.Leaderboard;
+            if (leadboard != null && leadboard.Populated)
+                friendTab.Show();
+            else
+                friendTab.Hide();
         }
 
         public void OpenGlobalTab()

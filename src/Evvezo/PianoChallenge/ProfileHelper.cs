@@ -26,6 +26,7 @@ namespace Evvezo.PianoChallenge
         private bool isLoggingIn;
 
         private MovementEffects.Timing timer;
+        private IEnumerator<float> dataChangeCheck;
         private float timeToPushData;
         private float lastTimePushData;
 
@@ -71,12 +72,12 @@ namespace Evvezo.PianoChallenge
             {
                 timer = gameObject.AddComponent<MovementEffects.Timing>();
                 timer.TimeBetweenSlowUpdateCalls = timeToPushData;
-                timer.RunCoroutineOnInstance(CheckUserDataChange(), Segment.SlowUpdate);
+                timer.RunCoroutineOnInstance(dataChangeCheck = CheckUserDataChange(), Segment.SlowUpdate);
             }
             else
             {
-                timer.KillCoroutineOnInstance(CheckUserDataChange());
-                timer.RunCoroutineOnInstance(CheckUserDataChange(), Segment.SlowUpdate);
+                timer.KillCoroutineOnInstance(dataChangeCheck);
+                timer.RunCoroutineOnInstance(dataChangeCheck = CheckUserDataChange(), Segment.SlowUpdate);
             }
         }
 
@@ -260,7 +261,12 @@ namespace Evvezo.PianoChallenge
 
         private void OnFBLoggedIn(CallbackFromFacebook cb)
         {
-            MessageBus.Annouce(new Message(MessageBusType.FacebookLoggedIn));
+            if (FacebookManager.Instance.IsLogin())
+            {
+                MessageBus.Annouce(new Message(MessageBusType.FacebookLoggedIn));
+                LinkUserData();
+                return;
+            }
             OnLoginFinished();
             Debug.LogWarning("Log in facebook failed");
         }
@@ -406,7 +412,7 @@ namespace Evvezo.PianoChallenge
         {
             UserDataModel newUserData = new UserDataModel();
 
-            newUserData.life = MaxLife;
+            newUserData.life = SingletonMono<GameManager>.Instance.GameConfigs.maxLifeGuestUser;
             newUserData.diamond = 20;
 
             newUserData.boosterProtector = 1;
