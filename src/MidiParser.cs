@@ -1,5 +1,5 @@
 using UnityEngine;
-using CSSynth.Midi;
+using CSharpSynth.Midi;
 using System.Collections.Generic;
 
 /// <summary>
@@ -18,7 +18,7 @@ public class MidiParser : MonoBehaviour
 
         MidiFile midiFile = new MidiFile(midiData);
 
-        List<MidiEvent> list = midiFile.getAllMidiEventsofType(CSSynth.Midi.MidiHelper.MidiChannelEvent.None, CSSynth.Midi.MidiHelper.MidiMetaEvent.Time_Signature, false);
+        List<MidiEvent> list = midiFile.getAllMidiEventsofType(MidiHelper.MidiChannelEvent.None, MidiHelper.MidiMetaEvent.Time_Signature, false);
         if (list.Count > 0)
         {
             // Only the first time signature event is used.
@@ -30,7 +30,7 @@ public class MidiParser : MonoBehaviour
             midiFile.Denominator = 2;
         }
 
-        list = midiFile.getAllMidiEventsofType(CSSynth.Midi.MidiHelper.MidiChannelEvent.None, CSSynth.Midi.MidiHelper.MidiMetaEvent.Tempo, false);
+        list = midiFile.getAllMidiEventsofType(MidiHelper.MidiChannelEvent.None, MidiHelper.MidiMetaEvent.Tempo, false);
         if (list.Count > 0)
         {
             // The first tempo event sets the tempo for the whole song; later tempo changes are
@@ -65,7 +65,7 @@ public class MidiParser : MonoBehaviour
 
                     MidiEvent midiEvent = midiEvents[j];
                     byte nodeID = midiEvent.parameter1;
-                    if (midiEvent.midiChannelEvent == CSSynth.Midi.MidiHelper.MidiChannelEvent.Note_On)
+                    if (midiEvent.midiChannelEvent == MidiHelper.MidiChannelEvent.Note_On)
                     {
                         if (MatchNodes.ContainsKey(nodeID))
                         {
@@ -78,7 +78,7 @@ public class MidiParser : MonoBehaviour
                             MatchNodes.Add(nodeID, events);
                         }
                     }
-                    else if (midiEvent.midiChannelEvent == CSSynth.Midi.MidiHelper.MidiChannelEvent.Note_Off)
+                    else if (midiEvent.midiChannelEvent == MidiHelper.MidiChannelEvent.Note_Off)
                     {
                         // Pairs with the most recent open Note_On of this number. A Note_Off with
                         // no open Note_On for that number is skipped.

@@ -1,8 +1,8 @@
-// Stands in for CSharpSynth's MidiFile, MidiHeader and MidiTrack (CSSynth.Midi), parsing through NAudio.Midi.
+// Stands in for CSharpSynth's MidiFile, MidiHeader and MidiTrack (CSharpSynth.Midi), parsing through NAudio.Midi.
 using System.Collections.Generic;
 using System.IO;
 
-namespace CSSynth.Midi
+namespace CSharpSynth.Midi
 {
     public class MidiHeader
     {

@@ -1,7 +1,7 @@
-// Stands in for CSharpSynth's MidiEvent and MidiHelper (CSSynth.Midi), built from NAudio.Midi events.
+// Stands in for CSharpSynth's MidiEvent and MidiHelper (CSharpSynth.Midi), built from NAudio.Midi events.
 using NAudio.Midi;
 
-namespace CSSynth.Midi
+namespace CSharpSynth.Midi
 {
     public class MidiHelper
     {
