@@ -44,7 +44,7 @@ public class AdsIronSource : AdsProvider {
         // show the ad.
         yield return Timing.WaitForSeconds(5);
         try {
-            RequestInterstial ();
+            RequestInterstitial ();
         }
         catch {}
         yield break;
@@ -82,7 +82,7 @@ public class AdsIronSource : AdsProvider {
         // them.
         if (showingInterstitial || requestingInterstitial) return;
 
-        RequestInterstial (true);
+        RequestInterstitial (true);
     }
 
     public override void ShowRewardVideo()
@@ -110,7 +110,7 @@ public class AdsIronSource : AdsProvider {
     /// Each request restarts the attempt count. thenShow is stored in showingInterstitial, which
     /// blocks further ShowInterstitial calls.
     /// </summary>
-    void RequestInterstial(bool thenShow = false) {
+    void RequestInterstitial(bool thenShow = false) {
         showingInterstitial = thenShow;
         nInterstitialAttempts = 0;
 

@@ -28,7 +28,7 @@ public class ChatController : MonoBehaviour
             i_Icon.localScale = Vector3.one;
             i_Icon.name = "e" + (i + 1);
             i_Icon.GetComponent<UISprite>().spriteName = "e" + (i + 1);
-            UIEventListener.Get(i_Icon.gameObject).onClick = SendEmoj;
+            UIEventListener.Get(i_Icon.gameObject).onClick = SendEmoji;
         }
         tableIcon.GetComponent<UITable>().repositionNow = true;
     }
@@ -37,7 +37,7 @@ public class ChatController : MonoBehaviour
     /// The icon name plus ';' is the chat payload, and the server reply is ignored. Sending also
     /// toggles the panel.
     /// </summary>
-    private void SendEmoj(GameObject icon)
+    private void SendEmoji(GameObject icon)
     {
         string chatcontentText = icon.name + ";";
         Action<BaseResponse> callback = o =>

@@ -17,17 +17,17 @@ public class CheckScreenAPI : SingletonMono<CheckScreenAPI>
         StartCoroutine(RoutineCheckScreenReference(SD_WIDTH, SD_HEIGHT));
     }
 
-    void CheckScreenReference(int maxWidth, int defautHeight)
+    void CheckScreenReference(int maxWidth, int defaultHeight)
     {
-        StartCoroutine(RoutineCheckScreenReference(maxWidth, defautHeight));
+        StartCoroutine(RoutineCheckScreenReference(maxWidth, defaultHeight));
     }
 
     /// <summary>
     /// Only shrinks screens wider than maxWidth, keeping the aspect ratio. For example, 1080x1920
-    /// with maxWidth 720 gives 720x1280. A height within 3 pixels of defautHeight snaps to it, so
+    /// with maxWidth 720 gives 720x1280. A height within 3 pixels of defaultHeight snaps to it, so
     /// 1282 becomes 1280.
     /// </summary>
-    IEnumerator RoutineCheckScreenReference(int maxWidth, int defautHeight)
+    IEnumerator RoutineCheckScreenReference(int maxWidth, int defaultHeight)
     {
         int width = Screen.width;
         int height = Screen.height;
@@ -35,9 +35,9 @@ public class CheckScreenAPI : SingletonMono<CheckScreenAPI>
         {
             int newWidth = maxWidth;
             int newHeight = Mathf.RoundToInt(height * 1f * newWidth / width);
-            if (Mathf.Abs(newHeight - defautHeight) < 4)
+            if (Mathf.Abs(newHeight - defaultHeight) < 4)
             {
-                newHeight = defautHeight;
+                newHeight = defaultHeight;
             }
             // The new resolution is applied at the end of the current frame.
             yield return new WaitForEndOfFrame();

@@ -20,17 +20,17 @@ public class LevelBarInMenu : MonoBehaviour
         // These subscriptions are undone in OnDisable, so a hidden bar gets no messages; the
         // refresh right after draws the bar before any message arrives.
         SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.ExpIncreased, OnExpIncreased);
-        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, RefeshInfo);
+        SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.UserDataChanged, RefreshInfo);
 
-        RefeshInfo();
+        RefreshInfo();
     }
 
-    private void RefeshInfo(Message mgs)
+    private void RefreshInfo(Message msg)
     {
-        RefeshInfo();
+        RefreshInfo();
     }
 
-    void RefeshInfo()
+    void RefreshInfo()
     {
         int level = Evvezo.PianoChallenge.ProfileHelper.Instance.Level;
         int exp = Evvezo.PianoChallenge.ProfileHelper.Instance.TotalExp;
@@ -63,7 +63,7 @@ public class LevelBarInMenu : MonoBehaviour
     void OnDisable()
     {
         SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.ExpIncreased, OnExpIncreased);
-        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, RefeshInfo);
+        SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.UserDataChanged, RefreshInfo);
     }
 
     void OnExpIncreased(Message msg)
@@ -90,7 +90,7 @@ public class LevelBarInMenu : MonoBehaviour
             .OnComplete(() =>
             {
                 animPlusExp.SetTrigger("PlayAnim");
-                RefeshInfo();
+                RefreshInfo();
             }).Play();
     }
 
