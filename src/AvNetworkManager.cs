@@ -48,7 +48,7 @@ public class AvNetworkManager : SingletonMono<AvNetworkManager>
         get { return SyncMeData != null && !IsFinishRoom; }
     }
 
-    public bool IsEnableProtobug()
+    public bool IsEnableProtobuf()
     {
         return useProtobuf;
     }

@@ -111,7 +111,7 @@ public class DownloadFileUtil : SingletonMono<DownloadFileUtil>
         if(isFailDownload == true || !string.IsNullOrEmpty(w.error))
         {
             w.Dispose();
-            RetryAttempDownloadFile(url,resultCallback,processCallback,secondTimeout,maxRetry,retryCount);
+            RetryAttemptDownloadFile(url,resultCallback,processCallback,secondTimeout,maxRetry,retryCount);
         }
         else
         {
@@ -123,7 +123,7 @@ public class DownloadFileUtil : SingletonMono<DownloadFileUtil>
         }
     }
 
-    public void RetryAttempDownloadFile(string url,Action<WWW> resultCallback,Action<float> processCallback,float secondTimeout,int maxRetry,int retryCount)
+    public void RetryAttemptDownloadFile(string url,Action<WWW> resultCallback,Action<float> processCallback,float secondTimeout,int maxRetry,int retryCount)
     {
         // retryCount counts retries, so the default maxRetry of 3 allows 4 attempts in all. After
         // that, resultCallback gets null.

@@ -212,7 +212,7 @@ public class MultiPlayerJoinRoomHandler : SSController
 
         if (SingletonMono<AvNetworkManager>.Instance.IsConnecting)
         {
-            if (SingletonMono<AvNetworkManager>.Instance.IsEnableProtobug())
+            if (SingletonMono<AvNetworkManager>.Instance.IsEnableProtobuf())
             {
                 SingletonMono<ProtobufServerManager>.Instance.DisconnectToServer();
             }

@@ -192,7 +192,7 @@ public class ResultOnlineController : MonoBehaviour
 
     public void CloseSocket()
     {
-        if (AvNetworkManager.Instance.IsEnableProtobug())
+        if (AvNetworkManager.Instance.IsEnableProtobuf())
         {
             olnControll.LeaveRoom();
             ProtobufServerManager.Instance.DisconnectToServer();

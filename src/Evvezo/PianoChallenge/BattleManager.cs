@@ -270,7 +270,7 @@ namespace Evvezo.PianoChallenge
         {
             if (AvNetworkManager.Instance.IsConnecting)
             {
-                if(AvNetworkManager.Instance.IsEnableProtobug())
+                if(AvNetworkManager.Instance.IsEnableProtobuf())
                 {
                     SingletonMono<ProtobufServerManager>.Instance.DisconnectToServer();
                 }
