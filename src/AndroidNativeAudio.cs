@@ -56,8 +56,7 @@ public class AndroidNativeAudio
     {
         // This goes false to true once the packed sounds are usable; AudioManager.Initialized
         // reads it.
-        bool loaded = nama_audioPoolLoaded();
-        return loaded;
+        return nama_audioPoolLoaded();
     }
 
     public static void OnApplicationPause()

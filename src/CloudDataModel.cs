@@ -74,8 +74,7 @@ public class CloudDataModel
 		try
 		{
 			string json = Json.Serialize(data);
-			CloudDataModel dataModel = JsonUtility.FromJson<CloudDataModel>(json);
-			return dataModel;
+			return JsonUtility.FromJson<CloudDataModel>(json);
 		}
 		catch (Exception)
 		{
