@@ -47,6 +47,6 @@ public class CrossPromotionPopup : SSController {
 
 	public void OnClickClose ()
 	{
-		SingletonMono<Evvezo.PianoChallenge.SceneManager>.Instance.CloseScene ();
+		SingletonMono<SceneManager>.Instance.CloseScene ();
 	}
 }

@@ -52,7 +52,7 @@ public static class GenericSaveLoad {
 
 			string decodedSaveData = FileUtilities.DecodeData(rawSaveData);
 
-			fsData fsData = FullSerializer.fsJsonParser.Parse(decodedSaveData);
+			fsData fsData = fsJsonParser.Parse(decodedSaveData);
 
 			if (FileUtilities.JSONSerializer.TryDeserialize(fsData, ref result).Failed) {
 
@@ -86,7 +86,7 @@ public static class GenericSaveLoad {
 
 			string decodedSaveData = FileUtilities.DecodeData (rawSaveData);
 
-			fsData fsData = FullSerializer.fsJsonParser.Parse (decodedSaveData);
+			fsData fsData = fsJsonParser.Parse (decodedSaveData);
 
 			if (FileUtilities.JSONSerializer.TryDeserialize (fsData, ref result).Failed) {
 			

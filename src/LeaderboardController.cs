@@ -66,7 +66,7 @@ public abstract class LeaderboardController
 
 	protected void CallParseFunction(string functionName, Dictionary<string, object> parameters)
     {
-        PianoChallenges.Utils.CallParseFunction(functionName, parameters, task => {
+        Utils.CallParseFunction(functionName, parameters, task => {
             if (task.IsFaulted)
             {
                 OnLeaderboardLoaded();
@@ -75,7 +75,7 @@ public abstract class LeaderboardController
 
             // The cloud result is turned back into JSON text so JsonUtility can map it onto
             // LeaderboardModel.
-            var raw = MiniJSON.Json.Serialize(task.Result);
+            var raw = Json.Serialize(task.Result);
             var leaderboard = JsonUtility.FromJson<LeaderboardModel>(raw);
             // A failed call or an empty or missing record list keeps the leaderboard held before,
             // which may be the cached one.
