@@ -28,7 +28,7 @@ public class OnlMainGameController : SSController
     [SerializeField]
     private GameObject winnerPanel;
 
-    private bool onFinishRom;
+    private bool onFinishRoom;
 
     private bool isAppHasPause;
 
@@ -114,7 +114,7 @@ public class OnlMainGameController : SSController
         hasError = true;
         AnalyticsHelper.Instance.LogBattleDisconnected();
         int  issue = 1;
-        long t1    = System.DateTime.Now.Ticks;
+        long t1    = DateTime.Now.Ticks;
 
         if (AvNetworkManager.Instance.IsFinishRoom == true)
         {
@@ -126,14 +126,14 @@ public class OnlMainGameController : SSController
             long lastTimeDisconnect = ProfileHelper.Instance.LastTimeDisconnect;
             long dt                 = t1 - lastTimeDisconnect;
 
-            if (dt > GameManager.Instance.GameConfigs.TIME_DISCONNECT_ALLOW * 10000000L)
+            if (dt > GameManager.Instance.GameConfigs.TIME_DISCONNECT_ALLOW * TimeSpan.TicksPerSecond)
             {
                 ProfileHelper.Instance.LastTimeDisconnect = t1;
                 issue = 2;
             }
             else
             {
-                Debug.LogWarning("Khong thoa dieu kien:" + issue + "," + (t1 - ProfileHelper.Instance.LastTimeDisconnect) / 10000000L);
+                Debug.LogWarning("Khong thoa dieu kien:" + issue + "," + (t1 - ProfileHelper.Instance.LastTimeDisconnect) / TimeSpan.TicksPerSecond);
             }
         }
 
@@ -173,7 +173,7 @@ public class OnlMainGameController : SSController
         gameplay.gameObject.SetActive(false);
         gameplayUi.SetActive(false);
 
-        if (onFinishRom == false)
+        if (onFinishRoom == false)
             result.Setup();
 
         AnalyticsHelper.Instance.LogOnline("MP die");
@@ -211,9 +211,9 @@ public class OnlMainGameController : SSController
 
         if (AvNetworkManager.Instance.Room != null)
         {
-            int totalPlayer  = ProfileHelper.Instance.Level;
-            int totalPlayers = AvNetworkManager.Instance.Room.song_id;
-            AnalyticsHelper.Instance.LogBattlePlayerInfo(totalPlayer, totalPlayers);
+            int level  = ProfileHelper.Instance.Level;
+            int songId = AvNetworkManager.Instance.Room.song_id;
+            AnalyticsHelper.Instance.LogBattlePlayerInfo(level, songId);
         }
     }
 
@@ -229,14 +229,13 @@ public class OnlMainGameController : SSController
         BattleManager.Instance.stepName         = "Finished";
         AvNetworkManager.Instance.IsFinishRoom  = true;
         M_S_Finish data = (M_S_Finish) obj.data;
-        onFinishRom = true;
+        onFinishRoom = true;
 
         if (data != null && data.room != null)
         {
-            fsData fsData2 = null;
-            FileUtilities.JSONSerializer.TrySerialize(data, out fsData2);
-            string text = fsData2.ToString();
-            Debug.Log(text);
+            fsData json = null;
+            FileUtilities.JSONSerializer.TrySerialize(data, out json);
+            Debug.Log(json.ToString());
             AvNetworkManager.Instance.Room = data.room;
         }
 
