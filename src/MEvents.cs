@@ -22,10 +22,10 @@ public class M_S_Move_To_Game_Play : M_S_Base {
     }
 
     public M_S_Move_To_Game_Play(GeneralEmitFromServer _data) {
-        ANNOUCERoomMoveToGameplay _Test = _data.an_room_move_to_gplay;
-        RoomServerData room = new RoomServerData(_Test.room);
-        this.extra = _Test.extra;
-        this.room_id = _Test.room_id;
+        ANNOUCERoomMoveToGameplay announce = _data.an_room_move_to_gplay;
+        RoomServerData room = new RoomServerData(announce.room);
+        this.extra = announce.extra;
+        this.room_id = announce.room_id;
         this.room = room;
     }
 
@@ -57,14 +57,14 @@ public class M_S_Sync_Room_Status : M_S_Base {
 
 
     public M_S_Sync_Room_Status(GeneralEmitFromServer _data) {
-        ANNOUCERoomSyncStatus _Test = _data.an_room_sync_status;
-        this.extra = _Test.extra;
-        this.result_code = _Test.result_code;
-        this.extra = _Test.extra;
-        this.room_id = _Test.room_id;
-        RoomServerData roomData = new RoomServerData(_Test.room);
+        ANNOUCERoomSyncStatus announce = _data.an_room_sync_status;
+        this.extra = announce.extra;
+        this.result_code = announce.result_code;
+        this.extra = announce.extra;
+        this.room_id = announce.room_id;
+        RoomServerData roomData = new RoomServerData(announce.room);
         this.room = roomData;
-        this.time_server = _Test.time_server;
+        this.time_server = announce.time_server;
     }
     
 
@@ -94,13 +94,13 @@ public class M_S_Ready_Play_Room : M_S_Base {
     }
 
     public M_S_Ready_Play_Room(GeneralEmitFromServer _data) {
-        ANNOUCERoomReadyToPlay _Test = _data.an_room_ready_to_play;
-        this.extra = _Test.extra;
-        this.result_code = _Test.result_code;
-        this.extra = _Test.extra;
-        RoomServerData roomData = new RoomServerData(_Test.room);
+        ANNOUCERoomReadyToPlay announce = _data.an_room_ready_to_play;
+        this.extra = announce.extra;
+        this.result_code = announce.result_code;
+        this.extra = announce.extra;
+        RoomServerData roomData = new RoomServerData(announce.room);
         this.room = roomData;
-        this.time_server = _Test.time_server;
+        this.time_server = announce.time_server;
     }
 
     public override void Process() {
@@ -125,10 +125,10 @@ public class M_S_Room_Error_To_Play : M_S_Base {
     }
 
     public M_S_Room_Error_To_Play(GeneralEmitFromServer _data) {
-        ANNOUCERoomErrorToPlay _Test = _data.an_room_error_to_play;
-        this.extra = _Test.extra;
-        this.result_code = _Test.result_code;
-        this.room_id = _Test.room_id;
+        ANNOUCERoomErrorToPlay announce = _data.an_room_error_to_play;
+        this.extra = announce.extra;
+        this.result_code = announce.result_code;
+        this.room_id = announce.room_id;
     }
 
     public override void Process() {
@@ -153,10 +153,10 @@ public class M_S_KickOff_Room : M_S_Base {
     }
 
     public M_S_KickOff_Room(GeneralEmitFromServer _data) {
-        ANNOUCEKickout _Test = _data.an_kickout;
-        this.extra = _Test.extra;
-        this.result_code = _Test.result_code;
-        this.room_id = _Test.room_id;
+        ANNOUCEKickout announce = _data.an_kickout;
+        this.extra = announce.extra;
+        this.result_code = announce.result_code;
+        this.room_id = announce.room_id;
     }
 
     public override void Process() {
@@ -185,11 +185,11 @@ public class M_S_Chat_Room : M_S_Base {
     }
 
     public M_S_Chat_Room(GeneralEmitFromServer _data) {
-        ANNOUCERoomChat _Test = _data.an_sync_room_chat;
-        this.user_chat_sid = _Test.user_chat_sid;
-        this.content = _Test.content;
-        this.result_code = _Test.result_code;
-        this.room_id = _Test.room_id;
+        ANNOUCERoomChat announce = _data.an_sync_room_chat;
+        this.user_chat_sid = announce.user_chat_sid;
+        this.content = announce.content;
+        this.result_code = announce.result_code;
+        this.room_id = announce.room_id;
     }
 
     public override void Process() {
@@ -200,7 +200,7 @@ public class M_S_Chat_Room : M_S_Base {
         }
         else
         {
-			UnityEngine.Debug.LogError("M_S_Chat_Room Ignore because not in newest user room:" + room_id + "," + AvNetworkManager.Instance.RoomId);
+			Debug.LogError("M_S_Chat_Room Ignore because not in newest user room:" + room_id + "," + AvNetworkManager.Instance.RoomId);
         }
     }
 }
@@ -221,13 +221,13 @@ public class M_S_SyncUserBehavior : M_S_Base {
 
 
     public M_S_SyncUserBehavior(GeneralEmitFromServer data_) {
-        ANNOUCESyncBehaviorToRoom _Test = data_.an_sync_behavior_room;
-        this.room_id = _Test.room_id;
-        this.server_time = _Test.time_server;
-        this.result_code = _Test.result_code;
+        ANNOUCESyncBehaviorToRoom announce = data_.an_sync_behavior_room;
+        this.room_id = announce.room_id;
+        this.server_time = announce.time_server;
+        this.result_code = announce.result_code;
         List<ServerPlayerView> serverData = new List<ServerPlayerView>();
-        DataPlayerInfor[] ListOfPlayInfo = new DataPlayerInfor[_Test.new_sync_data.Count];
-        _Test.new_sync_data.CopyTo(ListOfPlayInfo, 0);
+        DataPlayerInfor[] ListOfPlayInfo = new DataPlayerInfor[announce.new_sync_data.Count];
+        announce.new_sync_data.CopyTo(ListOfPlayInfo, 0);
         for (int i = 0; i < ListOfPlayInfo.Length; i++) {
             ServerPlayerView serverUserData = new ServerPlayerView(ListOfPlayInfo[i]);
             serverData.Add(serverUserData);
@@ -267,10 +267,10 @@ public class M_S_Finish : M_S_Base {
     }
 
     public M_S_Finish(GeneralEmitFromServer _data) {
-        ANNOUCERoomFinish _Test = _data.an_room_finish;
-        this.extra = _Test.extra;
-        this.room_id = _Test.room_id;
-        RoomServerData _roomData = new RoomServerData(_Test.room);
+        ANNOUCERoomFinish announce = _data.an_room_finish;
+        this.extra = announce.extra;
+        this.room_id = announce.room_id;
+        RoomServerData _roomData = new RoomServerData(announce.room);
         this.room = _roomData;
     }
 
@@ -282,7 +282,7 @@ public class M_S_Finish : M_S_Base {
             MessageBus.Annouce(action);
         }
         else {
-			UnityEngine.Debug.LogError("M_S_Finish Ignore because not in newest user room:" + room_id + "," + AvNetworkManager.Instance.RoomId);
+			Debug.LogError("M_S_Finish Ignore because not in newest user room:" + room_id + "," + AvNetworkManager.Instance.RoomId);
         }
     }
 }
