@@ -37,7 +37,7 @@ public class AvNetworkManager : SingletonMono<AvNetworkManager>
 
     public bool IsConnecting
     {
-        get { return SingletonMono<ProtobufServerManager>.Instance.IsConnetcing; }
+        get { return SingletonMono<ProtobufServerManager>.Instance.IsConnecting; }
     }
 
     /// <summary>

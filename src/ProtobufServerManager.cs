@@ -39,7 +39,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
 
 
 
-    public bool IsConnetcing
+    public bool IsConnecting
     {
         get
         {
@@ -56,10 +56,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
 
     public bool checkStillConnect()
     {
-        bool report = true;
-        bool result = socket != null && isLoginSuccessful == report;
-
-        return result;
+        return socket != null && isLoginSuccessful;
     }
 
     public void Connect(string uri, Action<object> callback)
@@ -74,7 +71,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
 
         this.uri = uri + "/socket.io/";
 
-        socketManager = new SocketManager(new System.Uri(this.uri), socketoption);
+        socketManager = new SocketManager(new Uri(this.uri), socketoption);
         socket = socketManager.GetSocket("/gameserver");
         isStillConnect = true;
         isLoginSuccessful = false;
@@ -86,10 +83,10 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
             Debug.LogError("Connect Ok");
             Debug.LogError("[DisconnectToServer] set isLoginSuccessful = TRUE -----");
             isLoginSuccessful = true;
-            MC_S_Connected gamCon = new MC_S_Connected();
+            MC_S_Connected connected = new MC_S_Connected();
             isStillConnect = true;
 
-            callback(gamCon);
+            callback(connected);
         });
 
         socket.On(SocketIOEventTypes.Disconnect, (socket_, originalPacket, args) =>
@@ -142,7 +139,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
                     return;
                 }
             }
-            this.lastPingTime = UnityEngine.Time.realtimeSinceStartup;
+            this.lastPingTime = Time.realtimeSinceStartup;
 		}
     }
 
@@ -189,8 +186,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
 
     private void OnHasError(Socket socket, Packet originalPacket, params object[] args)
     {
-        M_S_HasError hasErErr = new M_S_HasError();
-        hasErErr.Process();
+        M_S_HasError message = new M_S_HasError();
+        message.Process();
     }
 
     private void OnJoin_Room_Status(Socket socket, Packet originalPacket, params object[] args){
@@ -204,8 +201,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
             if (ENABLE_DEBUG_DETAIL_PROTOBUF){
                 Debug.LogError("***receive message OnJoin_Room_Status from server: " + data.ToString());
             }
-            M_S_Join_Room_Status eQuickChat = new M_S_Join_Room_Status(data) ;
-            eQuickChat.Process();
+            M_S_Join_Room_Status message = new M_S_Join_Room_Status(data) ;
+            message.Process();
         }
         catch(Exception ex){
             Debug.LogError("***OnJoin_Room_Status failed: " + ex);
@@ -217,8 +214,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***receive message OnSync_Room_Status from server: " + data.ToString());
         }
-        M_S_Sync_Room_Status eQuickChat = new M_S_Sync_Room_Status(data);
-        eQuickChat.Process();
+        M_S_Sync_Room_Status message = new M_S_Sync_Room_Status(data);
+        message.Process();
     }
 
     private void OnReady_Play_Room(Socket socket, Packet originalPacket, params object[] args){
@@ -227,8 +224,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***data: " + data.ToString());
         }
-        M_S_Ready_Play_Room eQuickChat = new M_S_Ready_Play_Room(data);
-        eQuickChat.Process();
+        M_S_Ready_Play_Room message = new M_S_Ready_Play_Room(data);
+        message.Process();
     }
 
     private void OnChat_Room(Socket socket, Packet originalPacket, params object[] args){
@@ -236,8 +233,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***receive message OnChat_Room from server: " + data.ToString());
         }
-        M_S_Chat_Room eQuickChat = new M_S_Chat_Room(data);
-        eQuickChat.Process();
+        M_S_Chat_Room message = new M_S_Chat_Room(data);
+        message.Process();
     }
 
     private void OnMove_To_Game_Play(Socket socket, Packet originalPacket, params object[] args){
@@ -245,8 +242,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***receive message OnMove_To_Game_Play from server: " + data.ToString());
         }
-        M_S_Move_To_Game_Play eQuickChat = new M_S_Move_To_Game_Play(data);
-        eQuickChat.Process();
+        M_S_Move_To_Game_Play message = new M_S_Move_To_Game_Play(data);
+        message.Process();
     }
 
     private void OnFinish(Socket socket, Packet originalPacket, params object[] args)
@@ -258,8 +255,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("data: " + data.ToString());
         }
-        M_S_Finish eQuickChat = new M_S_Finish(data);
-        eQuickChat.Process();
+        M_S_Finish message = new M_S_Finish(data);
+        message.Process();
     }
 
 
@@ -269,8 +266,8 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***receive message OnRoom_Error_To_Play from server: " + data.ToString());
         }
-        M_S_Room_Error_To_Play eQuickChat = new M_S_Room_Error_To_Play(data);
-        eQuickChat.Process();
+        M_S_Room_Error_To_Play message = new M_S_Room_Error_To_Play(data);
+        message.Process();
     }
 
     private void OnKickOff_Room(Socket socket, Packet originalPacket, params object[] args)
@@ -279,14 +276,14 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         if (ENABLE_DEBUG_DETAIL_PROTOBUF){
             Debug.LogError("***receive message OnKickOff_Room from server: " + data.ToString());
         }
-        M_S_KickOff_Room eQuickChat = new M_S_KickOff_Room(data);
-        eQuickChat.Process();
+        M_S_KickOff_Room message = new M_S_KickOff_Room(data);
+        message.Process();
     }
 
     private void OnSyncUserBehavior(Socket socket, Packet originalPacket, params object[] args)
     {
         GeneralEmitFromServer data = GeneralEmitFromServer.Parser.ParseFrom(originalPacket.Attachments[0]);
-        M_S_SyncUserBehavior eQuickChat = new M_S_SyncUserBehavior(data);
-        eQuickChat.Process();
+        M_S_SyncUserBehavior message = new M_S_SyncUserBehavior(data);
+        message.Process();
     }
 }
