@@ -33,7 +33,7 @@ public class PlayerItemView : MonoBehaviour
             return;
         }
 
-        float alpha = player.game_status != 0 ? 1.0f : 0.3f;
+        float alpha = player.game_status != (int)GameStatus.WAITING ? 1.0f : 0.3f;
         UIWidget widget = gameObject.GetComponent<UIWidget>();
 
         if (widget != null)
@@ -45,7 +45,7 @@ public class PlayerItemView : MonoBehaviour
         gameObject.SetActive(true);
         playerName.text = player.user_name;
 
-        if (player.game_status == 0)
+        if (player.game_status == (int)GameStatus.WAITING)
         {
             checkIcon.SetActive(false);
             wait.SetActive(true);

@@ -37,7 +37,7 @@ public class PlayerItemViewInGame : MonoBehaviour
             return;
         }
         
-        float alpha = player.game_status != 0 ? 1.0f : 0.3f;
+        float alpha = player.game_status != (int)GameStatus.WAITING ? 1.0f : 0.3f;
         gameObject.GetComponent<UIWidget>().alpha = alpha;
 
         if (onTop != this.onTop)
@@ -45,7 +45,7 @@ public class PlayerItemViewInGame : MonoBehaviour
             this.onTop = onTop;
         }
         
-        if (player.game_status == 2)
+        if (player.game_status == (int)GameStatus.GAME_DIE)
         {
             if (!die.activeSelf)
             {

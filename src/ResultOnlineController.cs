@@ -160,11 +160,11 @@ public class ResultOnlineController : MonoBehaviour
             {
                 myIndex = i;
                 
-                player.game_status = 2;
+                player.game_status = (int)GameStatus.GAME_DIE;
                 OnMeLost();
             }
 
-            if (player.game_status == 2)
+            if (player.game_status == (int)GameStatus.GAME_DIE)
             {
                 notPlay--;
             }
@@ -173,7 +173,7 @@ public class ResultOnlineController : MonoBehaviour
         for (int i = 0; i < count; i++)
         {
             ServerPlayerView player = list_player_view[i];
-            listItem[i].RefreshItem(player, ((i >= notPlay) && (player.game_status == 2)));
+            listItem[i].RefreshItem(player, ((i >= notPlay) && (player.game_status == (int)GameStatus.GAME_DIE)));
         }
     }
 
