@@ -53,7 +53,7 @@ public class PlayerItemViewInGame : MonoBehaviour
                 SingletonMono<AudioEffect>.Instance.PlaySound(dieSound);
             }
         }
-        else if (die.activeSelf && die.activeSelf)
+        else if (die.activeSelf)
         {
             die.SetActive(false);
         }

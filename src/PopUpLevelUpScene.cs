@@ -64,7 +64,6 @@ public class PopUpLevelUpScene : SSController
 
     void SetSongListUnlock(int level)
     {
-        var storeData = Evvezo.PianoChallenge.GameManager.Instance.StoreData;
         var listSong = Evvezo.PianoChallenge.GameManager.Instance.StoreData.GetSongDataModelByLevel(level);
         if (listSong != null && listSong.Count > 0)
         {

@@ -82,9 +82,8 @@ public class SocialPost : MonoBehaviour
         }
     }
 
-    void LoginThenShare(string message)
+    void LoginThenShare(string status)
     {
-        string status = message;
         // Re-checks login and permission because the request can be declined; either failing ends
         // the process.
         SingletonMono<FacebookManager>.Instance.RequestPublishAction(new Action<CallbackFromFacebook>((res2) =>

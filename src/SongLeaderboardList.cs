@@ -306,7 +306,6 @@ public class SongLeaderboardListFriend : SongLeaderboardList
 
             for (int i = 0; i < response.leaderboards.Count; i++)
             {
-                var songId = response.leaderboards[i].songId;
                 PopulateFriendLeaderboard(response.leaderboards[i].songId, response.leaderboards[i].records);
             }
 
