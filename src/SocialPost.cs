@@ -36,9 +36,9 @@ public class SocialPost : MonoBehaviour
         if (isProcessing) return;
         isProcessing = true;
         isTakingScreenshot = true;
-        StartCoroutine(ShareScreanShotToFacebook());
+        StartCoroutine(ShareScreenShotToFacebook());
     }
-    private IEnumerator ShareScreanShotToFacebook()
+    private IEnumerator ShareScreenShotToFacebook()
     {
         // ReadPixels must wait until the frame has finished rendering, or it reads an incomplete
         // image.
@@ -56,7 +56,7 @@ public class SocialPost : MonoBehaviour
         // The waiting indicator stays on until EndProcess or SendCancel.
         waitingObject.SetActive(true);
         shareIcon.SetActive(false);
-        SingletonMono<Evvezo.PianoChallenge.SceneManager>.Instance.OpenPopup(ProjectConstants.Scenes.ShareFacebookPopUp, screenShot);
+        SingletonMono<SceneManager>.Instance.OpenPopup(Scenes.ShareFacebookPopUp, screenShot);
     }
 
     /// <summary>
@@ -88,8 +88,8 @@ public class SocialPost : MonoBehaviour
         // the process.
         SingletonMono<FacebookManager>.Instance.RequestPublishAction(new Action<CallbackFromFacebook>((res2) =>
         {
-            bool isLogined = SingletonMono<FacebookManager>.Instance.IsLogin();
-            if (isLogined && SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
+            bool isLoggedIn = SingletonMono<FacebookManager>.Instance.IsLogin();
+            if (isLoggedIn && SingletonMono<FacebookManager>.Instance.CheckHavePublishActionPermision())
             {
                 ShareScreen(status);
             }
@@ -103,7 +103,7 @@ public class SocialPost : MonoBehaviour
     void ShareScreen(string status)
     {
         // EndProcess runs whatever the result, so sharing is enabled again.
-        SingletonMono<FacebookManager>.Instance.ShareFeedWithScreenShot(status, screenShot, new Action<bool>((shareRusult) =>
+        SingletonMono<FacebookManager>.Instance.ShareFeedWithScreenShot(status, screenShot, new Action<bool>((shareResult) =>
         {
             EndProcess();
         }), 1);
