@@ -100,9 +100,9 @@ public abstract class SongLeaderboardList
         leaderboard.lastSyncTime = DateTime.Now;
         foreach (var recordData in records)
         {
-            var song = new SongRecord(recordData.userId, recordData.userName, recordData.crowns, recordData.stars,
+            var record = new SongRecord(recordData.userId, recordData.userName, recordData.crowns, recordData.stars,
                 recordData.score);
-            leaderboard.records.Add(song);
+            leaderboard.records.Add(record);
         }
     }
 
@@ -239,8 +239,8 @@ public class SongLeaderboardListFriend : SongLeaderboardList
 
             // Parse returns dictionaries and lists; turning them back into JSON text lets
             // JsonUtility fill the [Serializable] response classes.
-            var requestJson = Json.Serialize(task.Result);
-            var response = JsonUtility.FromJson<FriendLeaderboardResponse>(requestJson);
+            var responseJson = Json.Serialize(task.Result);
+            var response = JsonUtility.FromJson<FriendLeaderboardResponse>(responseJson);
             // No friend records: the leaderboard holds only the player's own record.
             if (response == null || response.records == null || response.records.Count <= 0)
             {
@@ -295,8 +295,8 @@ public class SongLeaderboardListFriend : SongLeaderboardList
                 return;
             }
 
-            var requestJson = Json.Serialize(task.Result);
-            var response = JsonUtility.FromJson<FriendLeaderboardsResponse>(requestJson);
+            var responseJson = Json.Serialize(task.Result);
+            var response = JsonUtility.FromJson<FriendLeaderboardsResponse>(responseJson);
             // An empty or unparsable response still announces completion so waiters are released.
             if (response == null || response.leaderboards == null || response.leaderboards.Count <= 0)
             {

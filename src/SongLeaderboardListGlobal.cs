@@ -153,7 +153,7 @@ public class SongLeaderboardListGlobal : SongLeaderboardList
 	private void OnLeaderboardLoaded()
 	{
 		loading = false;
-		Evvezo.Utils.MessageBus.MessageBus.Annouce(message);
+		MessageBus.Annouce(message);
 	}
 
 	//---------------------------------------------------------
