@@ -323,7 +323,7 @@ public class MultiPlayerJoinRoomHandler : SSController
         M_S_Chat_Room response = (M_S_Chat_Room)msg.data;
         for (int i = 0; i < listItemView.Count; i++)
         {
-            if (response.user_chat_sid == listItemView[i].M_idPlayer())
+            if (response.user_chat_sid == listItemView[i].PlayerSid())
             {
                 listItemView[i].ShowChat(response.content);
             }

@@ -19,7 +19,7 @@ public class MutilItemView : MonoBehaviour
     private string m_idPlayer;
 
 
-    public string M_idPlayer()
+    public string PlayerSid()
     {
         return m_idPlayer;
     }
