@@ -169,7 +169,7 @@ namespace Game.Tests
             var target = new GameObject("note");
             target.transform.localPosition = new Vector3(7f, 7f, 0f);
             var receiver = new GameObject("receiver").AddComponent<Receiver>();
-            PianoUtils.DoTweenMoveEasyType(target, receiver.gameObject, new Vector3(0f, 100f, 0f), Vector3.zero, "OnFinished", iTween.EaseType.linear, 1f);
+            PianoUtils.DoTweenMoveEaseType(target, receiver.gameObject, new Vector3(0f, 100f, 0f), Vector3.zero, "OnFinished", iTween.EaseType.linear, 1f);
             Assert.Equal(new Vector3(0f, 100f, 0f), target.transform.localPosition);
             Host.Run(0.5f, 0.25f);
             Assert.Equal(50f, target.transform.localPosition.y);
