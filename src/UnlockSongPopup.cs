@@ -22,18 +22,18 @@ public class UnlockSongPopup : SSController
                 item.transform.localScale = new Vector3(1, 1, 1);
                 item.Set(lsData[i]);
             }
-            var trans = grid.gameObject.GetComponent<UIWidget>();
+            var widget = grid.gameObject.GetComponent<UIWidget>();
             // The grid widget's height tracks the row count so it covers every item. For example,
             // 4 rows with cellHeight 100 give 400.
-            trans.height = (int)(grid.cellHeight * lsData.Count);
+            widget.height = (int)(grid.cellHeight * lsData.Count);
             grid.Reposition();
 
             // With fewer than three rows, the grid is raised by half its total height. For
             // example, 2 rows of 100 put y at 100.
             if (lsData.Count < 3)
             {
-                Vector3 deltaPos = grid.transform.localPosition;
-                grid.transform.localPosition = new Vector3(deltaPos.x, lsData.Count * grid.cellHeight / 2, deltaPos.z);
+                Vector3 pos = grid.transform.localPosition;
+                grid.transform.localPosition = new Vector3(pos.x, lsData.Count * grid.cellHeight / 2, pos.z);
 
             }
 

@@ -115,7 +115,7 @@ public class UserInfoPopup : SSController
         ProfileHelper.Instance.LoginFacebook();
     }
 
-    private void OnLoginFinished(Evvezo.Utils.MessageBus.Message obj)
+    private void OnLoginFinished(Message obj)
     {
         AnalyticsHelper.Instance.LogFBLogin();
         this.loggingInAnimation.SetActive(false);
