@@ -146,11 +146,11 @@ class NotificationManager : Singleton<NotificationManager>
 				scheduleMinute = 0;
 			}
 
-			var deltaMinutes = MIN_WAIT_SECONDS * (scheduleHour * MIN_WAIT_SECONDS + scheduleMinute - (now.Hour * MIN_WAIT_SECONDS + now.Minute));
+			var deltaSeconds = MIN_WAIT_SECONDS * (scheduleHour * MIN_WAIT_SECONDS + scheduleMinute - (now.Hour * MIN_WAIT_SECONDS + now.Minute));
 
-			targetTimeSSE += deltaMinutes;
+			targetTimeSSE += deltaSeconds;
 
-			if (deltaMinutes > 0)
+			if (deltaSeconds > 0)
 			{
 				targetTimeSSE -= SECONDS_IN_A_DAY;
 			}
