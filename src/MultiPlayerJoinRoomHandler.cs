@@ -145,25 +145,25 @@ public class MultiPlayerJoinRoomHandler : SSController
                 {
                     AvNetworkManager.SendRequestToServer(new RequestJoinRoom(), typeof(ResponseJoinRoom), delegate (BaseResponse obj3)
                     {
-                        ResponseJoinRoom response3 = obj3 as ResponseJoinRoom;
+                        ResponseJoinRoom joinResponse = obj3 as ResponseJoinRoom;
 
-                        Debug.LogWarning(JsonWriter.Serialize(response3));
-                        if (response3.result_code != (int)ServerStatusCode.SUCCESS || response3.room == null)
+                        Debug.LogWarning(JsonWriter.Serialize(joinResponse));
+                        if (joinResponse.result_code != (int)ServerStatusCode.SUCCESS || joinResponse.room == null)
                         {
-                            OnConnectionError(response3.result_code);
+                            OnConnectionError(joinResponse.result_code);
                             return;
                         }
-                        else if (response3.room != null)
+                        else if (joinResponse.room != null)
                         {
-                            SingletonMono<AvNetworkManager>.Instance.Room = response3.room;
-                            SingletonMono<AvNetworkManager>.Instance.RoomId = response3.room.room_id;
+                            SingletonMono<AvNetworkManager>.Instance.Room = joinResponse.room;
+                            SingletonMono<AvNetworkManager>.Instance.RoomId = joinResponse.room.room_id;
 
-                            if (response3.room.list_player_view != null && response3.room.list_player_view.Count == 1)
+                            if (joinResponse.room.list_player_view != null && joinResponse.room.list_player_view.Count == 1)
                             {
                                 AnalyticsHelper.Instance.LogOnline("MP Room");
                             }
 
-                            ProcessUpdateRoomStatus(response3.room);
+                            ProcessUpdateRoomStatus(joinResponse.room);
                             chat.SetActive(true);
                         }
                     });
