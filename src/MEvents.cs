@@ -62,8 +62,7 @@ public class M_S_Sync_Room_Status : M_S_Base {
         this.result_code = announce.result_code;
         this.extra = announce.extra;
         this.room_id = announce.room_id;
-        RoomServerData roomData = new RoomServerData(announce.room);
-        this.room = roomData;
+        this.room = new RoomServerData(announce.room);
         this.time_server = announce.time_server;
     }
     
@@ -98,8 +97,7 @@ public class M_S_Ready_Play_Room : M_S_Base {
         this.extra = announce.extra;
         this.result_code = announce.result_code;
         this.extra = announce.extra;
-        RoomServerData roomData = new RoomServerData(announce.room);
-        this.room = roomData;
+        this.room = new RoomServerData(announce.room);
         this.time_server = announce.time_server;
     }
 
@@ -270,8 +268,7 @@ public class M_S_Finish : M_S_Base {
         ANNOUCERoomFinish announce = _data.an_room_finish;
         this.extra = announce.extra;
         this.room_id = announce.room_id;
-        RoomServerData _roomData = new RoomServerData(announce.room);
-        this.room = _roomData;
+        this.room = new RoomServerData(announce.room);
     }
 
     public override void Process() {
