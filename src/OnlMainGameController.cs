@@ -344,7 +344,7 @@ public class OnlMainGameController : SSController
 
     public void OnLevelLoaded()
     {
-        int totalNumberOfNote = gameplay.GetTotalTitles();
+        int totalNumberOfNote = gameplay.GetTotalTiles();
         AnalyticsHelper.Instance.LogOnline("MP Player Ready Play");
         AvNetworkManager.SendRequestToServer(new RequestSyncReady(totalNumberOfNote), typeof(ResponseSyncReady), delegate(BaseResponse obj2)
         {

@@ -41,7 +41,7 @@ namespace Game.Tests
             Assert.Equal(Scenes.MainGame, SceneManager.Instance.CurrentScene);
             Gameplay gameplay = game.gameplay;
             Assert.False(GetField<LevelLoader>(game, "levelLoader").gameObject.activeSelf);
-            Assert.Equal(14, gameplay.GetTotalTitles());
+            Assert.Equal(14, gameplay.GetTotalTiles());
             Assert.Equal(2, gameplay.CachedLevelData.dicNotePlay[gameplay.CachedLevelData.noteData[13]].Count);
 
             gameplay.noteStart.Press(new TouchCover(0));

@@ -29,7 +29,7 @@ namespace Game.Tests
             SongManager.Instance.TryToPlay(GameManager.Instance.StoreData.GetSongDataModelByStoreId("ode"), "test");
             game = Scene<MainGameSceneController>("MainGame");
             game.gameplay.noteStart.Press(new TouchCover(0));
-            PlayTests.PressTiles(game.gameplay, game.gameplay.GetTotalTitles() + 2);
+            PlayTests.PressTiles(game.gameplay, game.gameplay.GetTotalTiles() + 2);
             Host.Run(3f, 0.05f);
             Assert.NotNull(GameObject.Find("ContinuePopup"));
             Assert.Equal(3, HighScoreManager.Instance.GetHighScore("ode", ScoreType.Star));
@@ -54,7 +54,7 @@ namespace Game.Tests
             bonus.Press(new TouchCover(0));
             Assert.Equal(diamonds, ProfileHelper.Instance.CurrentDiamond);
 
-            PlayTests.PressTiles(gameplay, gameplay.GetTotalTitles() * 2);
+            PlayTests.PressTiles(gameplay, gameplay.GetTotalTiles() * 2);
             Assert.False(bonus.isFinish);
             Assert.Equal(GameplayState.PLAYING, InGameUIController.instance.gameplayState);
             Assert.Equal(diamonds, ProfileHelper.Instance.CurrentDiamond);

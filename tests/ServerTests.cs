@@ -162,7 +162,7 @@ namespace Game.Tests
             Host.Run(4.5f);
             int diamonds = ProfileHelper.Instance.CurrentDiamond;
             Gameplay gameplay = GetField<Gameplay>(Scene<OnlMainGameController>("OnlineMainGame"), "gameplay");
-            PlayTests.PressTiles(gameplay, gameplay.GetTotalTitles());
+            PlayTests.PressTiles(gameplay, gameplay.GetTotalTiles());
             Host.Step();
             Assert.Equal("206", heard.Last());
             Host.Run(2.1f);

@@ -52,7 +52,7 @@ namespace Evvezo.PianoChallenge
             instance = this;
         }
 
-        public int GetTotalTitles()
+        public int GetTotalTiles()
         {
             return CachedLevelData.noteData.Count;
         }
