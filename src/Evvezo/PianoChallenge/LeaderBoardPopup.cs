@@ -49,13 +49,13 @@ namespace Evvezo.PianoChallenge
             // Subscriptions are removed in OnDisable, so these handlers only run while the popup
             // is enabled.
             SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
-            SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinshed);
+            SingletonMono<MessageBus>.Instance.Subscribe(MessageBusType.LoginFinished, OnLoginFinished);
         }
 
         public override void OnDisable()
         {
             SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.FriendsLoaded, OnFriendsLoaded);
-            SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinshed);
+            SingletonMono<MessageBus>.Instance.Unsubscribe(MessageBusType.LoginFinished, OnLoginFinished);
             base.OnDisable();
         }
 
@@ -77,10 +77,10 @@ namespace Evvezo.PianoChallenge
             }
             else
             {
-                var leadboard = Singleton<LeaderboardManager>.Instance.FriendLeaderboard.Leaderboard;
-                var flag = leadboard != null && leadboard.Populated;
+                var leaderboard = Singleton<LeaderboardManager>.Instance.FriendLeaderboard.Leaderboard;
+                var friendsPopulated = leaderboard != null && leaderboard.Populated;
 
-                if (Singleton<LeaderboardManager>.Instance.CanViewGlobalLeaderboard && flag == false)
+                if (Singleton<LeaderboardManager>.Instance.CanViewGlobalLeaderboard && friendsPopulated == false)
                     OpenGlobalTab();
                 else
                     OpenFriendTab();
@@ -105,8 +105,8 @@ namespace Evvezo.PianoChallenge
             // The global view is hidden. A friend board held already shows at once; otherwise the
             // friend list appears when OnFriendsLoaded fires.
             globalTab.Hide();
-            var leadboard = Singleton<LeaderboardManager>.Instance.FriendLeaderboard.Leaderboard;
-            if (leadboard != null && leadboard.Populated)
+            var leaderboard = Singleton<LeaderboardManager>.Instance.FriendLeaderboard.Leaderboard;
+            if (leaderboard != null && leaderboard.Populated)
                 friendTab.Show();
             else
                 friendTab.Hide();
@@ -134,7 +134,7 @@ namespace Evvezo.PianoChallenge
 
         public void LoginFacebook()
         {
-            // The panels switch to logging-in before the call, so OnLoginFinshed can still reset
+            // The panels switch to logging-in before the call, so OnLoginFinished can still reset
             // them if login finishes at once.
             notLoggedIn.SetActive(false);
             loggingIn.SetActive(true);
@@ -155,7 +155,7 @@ namespace Evvezo.PianoChallenge
             return isValid;
         }
 
-        private void OnLoginFinshed(Message msg)
+        private void OnLoginFinished(Message msg)
         {
             bool isFBLinked = SingletonMono<ProfileHelper>.Instance.IsFacebookLinked;
             // The logging-in panel is cleared whether or not the account ended up linked.
