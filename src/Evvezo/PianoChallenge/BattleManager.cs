@@ -162,12 +162,8 @@ namespace Evvezo.PianoChallenge
 
         public void GetUserInfo(out string user_id, out string user_name)
         {
-            string user_test_id = "UserId_" + SystemHelper.deviceUniqueID;
-            string user_test_name = "Player_" + GenerateUserName();
-            
-            
-            user_id = user_test_id;
-            user_name = user_test_name;
+            user_id = "UserId_" + SystemHelper.deviceUniqueID;
+            user_name = "Player_" + GenerateUserName();
         }
 
         public void JoinBattle(object data = null)
@@ -198,9 +194,7 @@ namespace Evvezo.PianoChallenge
                 string content = Localization.Get("183").Replace("{0}", SingletonMono<GameManager>.Instance.GameConfigs.rubyForOnline.ToString());
                 string buttonLeftTitle = Localization.Get("exit_online");
                 
-                SceneManager sceneManager = SingletonMono<SceneManager>.Instance;
-                ProjectConstants.Scenes scene = ProjectConstants.Scenes.MessageBoxWithButtons;
-                sceneManager.OpenPopup(scene, new MessageBoxDataModel(content, buttonLeftTitle, ()=>
+                SingletonMono<SceneManager>.Instance.OpenPopup(ProjectConstants.Scenes.MessageBoxWithButtons, new MessageBoxDataModel(content, buttonLeftTitle, ()=>
                 {
                     SingletonMono<SceneManager>.Instance.CloseScene();
                 }, Localization.Get("227"), () =>
