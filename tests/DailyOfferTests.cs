@@ -165,7 +165,7 @@ namespace Game.Tests
             PlayerPrefs.Save();
             StartGame();
             Assert.Null(GameObject.Find("DailyDiscountPopup"));
-            DailyRewardManager.Instance.TestDiscountPopup2();
+            DailyRewardManager.Instance.TestDiscountPopupIfNotShownToday();
             Assert.NotNull(Scene<DailyDiscountPopup>("DailyDiscountPopup"));
         }
     }

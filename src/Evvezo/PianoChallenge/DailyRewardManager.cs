@@ -341,7 +341,7 @@ namespace Evvezo.PianoChallenge
             }
         }
 
-        public void TestDiscountPopup1()
+        public void TestDiscountPopup()
         {
             ResetDiscountSong();
             if (discountSongToday != null) {
@@ -351,17 +351,17 @@ namespace Evvezo.PianoChallenge
             }
         }
 
-        public void TestDiscountPopup2()
+        public void TestDiscountPopupIfNotShownToday()
         {
             if (!discountShownToday) {
-                TestDiscountPopup1();
+                TestDiscountPopup();
             }
         }
 
-        public void TestDiscountPopup3()
+        public void TestDiscountPopupIfNotificationOff()
         {
             if (!shouldShowDiscount) {
-                TestDiscountPopup2();
+                TestDiscountPopupIfNotShownToday();
             }
         }
 
