@@ -74,7 +74,7 @@ namespace Evvezo.PianoChallenge
             // Saving the current time and dayIndex here is what the next LoadDailyReward measures
             // from.
             var saveStr = SaveDailyReward();
-            Evvezo.Utils.AnalyticsHelper.Instance.LogClaimDailyReward(saveStr);
+            AnalyticsHelper.Instance.LogClaimDailyReward(saveStr);
         }
 
         public void CheckOffersToday()
@@ -435,8 +435,8 @@ namespace Evvezo.PianoChallenge
                 return;
             }
 
-            string dayReward = PlayerPrefs.GetString(DAILY_DISCOUNT_SONG);
-            string[] dataSaverDay = string.IsNullOrEmpty(dayReward) ? null : dayReward.Split('_');
+            string discountSongStr = PlayerPrefs.GetString(DAILY_DISCOUNT_SONG);
+            string[] dataSaverDay = string.IsNullOrEmpty(discountSongStr) ? null : discountSongStr.Split('_');
             
             if(dataSaverDay == null || dataSaverDay.Length < 2) {
                 Development.Log("[Daily discount] First discount song");
@@ -447,7 +447,6 @@ namespace Evvezo.PianoChallenge
                     Development.Log("[Daily discount] A new day has come with another discount song");
                     ResetDiscountSongToday();
                 } else {
-                    string storeId = dataSaverDay[1];
                     // Same calendar day: the saved song and shown flag are restored. A missing
                     // third field means not shown.
                     discountShownToday = dataSaverDay.Length > 2 && int.Parse(dataSaverDay[2]) > 0;
