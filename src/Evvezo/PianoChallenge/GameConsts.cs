@@ -21,6 +21,6 @@ namespace Evvezo.PianoChallenge
 		public const int ADDY_SIMPLE = 320;
 
 		public const string OnBoarding = "ONBOARDING";
-		public const bool IsEncypt = true;
+		public const bool IsEncrypt = true;
 	}
 }
