@@ -25,7 +25,7 @@ namespace Evvezo.PianoChallenge
         private UserDataModel rawUserData;
         private bool isLoggingIn;
 
-        private MovementEffects.Timing timer;
+        private Timing timer;
         private IEnumerator<float> dataChangeCheck;
         private float timeToPushData;
         private float lastTimePushData;
@@ -70,7 +70,7 @@ namespace Evvezo.PianoChallenge
             timeToPushData = SingletonMono<GameManager>.Instance.GameConfigs.timeSyncData;
             if (timer == null)
             {
-                timer = gameObject.AddComponent<MovementEffects.Timing>();
+                timer = gameObject.AddComponent<Timing>();
                 timer.TimeBetweenSlowUpdateCalls = timeToPushData;
                 timer.RunCoroutineOnInstance(dataChangeCheck = CheckUserDataChange(), Segment.SlowUpdate);
             }
@@ -179,7 +179,7 @@ namespace Evvezo.PianoChallenge
             rawUserData.achievementPropertiesValueCSV = AchievementHelper.Instance.DumpCurrentProperties();
             rawUserData.achievementUnlockedAndClaimedCSV = AchievementHelper.Instance.DumpUnlockedAndClaimedAchievements();
             IncreaseDataVersion();
-            string rawUserDataStringJson = UnityEngine.JsonUtility.ToJson(rawUserData);
+            string rawUserDataStringJson = JsonUtility.ToJson(rawUserData);
             FileUtilities.SaveFileWithPassword(rawUserDataStringJson, userDataPath, "YOUR_USER_DATA_PASSWORD", true);
 
 
@@ -204,7 +204,7 @@ namespace Evvezo.PianoChallenge
 
         public void InitializeUserData(Action<bool> OnInitializeCompleted)
         {
-            bool isOnboardingEnd = PlayerPrefs.GetInt("ONBOARDING", -1) == -1 ? true : false;
+            bool isOnboardingEnd = PlayerPrefs.GetInt(GameConsts.OnBoarding, -1) == -1;
             int newParseVersion = SingletonMono<GameManager>.Instance.GameConfigs.parseVersion;
 
             if(ParseUser.CurrentUser == null || (!isOnboardingEnd && PlayerPrefs.GetInt(PARSE_VERSION) < newParseVersion))
@@ -222,7 +222,7 @@ namespace Evvezo.PianoChallenge
         internal void LoadLocalUserData()
         {
             string stringFromFile = FileUtilities.LoadFileWithPassword(userDataPath, "YOUR_USER_DATA_PASSWORD", true);
-            UserDataModel userDataFromJson = UnityEngine.JsonUtility.FromJson<UserDataModel>(stringFromFile);
+            UserDataModel userDataFromJson = JsonUtility.FromJson<UserDataModel>(stringFromFile);
             rawUserData = userDataFromJson == null ? PrepareNewUserData() : userDataFromJson;
         }
 
@@ -309,8 +309,7 @@ namespace Evvezo.PianoChallenge
 
         private void UpdateUserDataFromCloud(CloudDataModel cloudData)
         {
-            UserDataModel newUserData = new UserDataModel(cloudData);
-            rawUserData = newUserData;
+            rawUserData = new UserDataModel(cloudData);
 
             CalculateLevel();
 
@@ -852,10 +851,10 @@ namespace Evvezo.PianoChallenge
             }
         }
         #endregion
-        public List<int> AddExpForUser(int expAdd,ConfigUserLevel cofigLv)
+        public List<int> AddExpForUser(int expAdd,ConfigUserLevel configLv)
         {
             List<int> listRs = new List<int>();
-            ConfigUserLevelItem levelInfo = cofigLv.GetConfigUserByLevel(rawUserData.level + 1);
+            ConfigUserLevelItem levelInfo = configLv.GetConfigUserByLevel(rawUserData.level + 1);
             if (levelInfo == null)
                 return listRs;
             if (expAdd > 0) {
@@ -865,7 +864,7 @@ namespace Evvezo.PianoChallenge
                 {
                     rawUserData.level++;
                     listRs.Add(rawUserData.level);
-                    levelInfo = cofigLv.GetConfigUserByLevel(rawUserData.level + 1);
+                    levelInfo = configLv.GetConfigUserByLevel(rawUserData.level + 1);
                     if (levelInfo != null)
                     {
                         if (rawUserData.totalExp >= levelInfo.EXPInTotal && levelInfo.ExpNeedtoNextLevel > 0 ) {
