@@ -5,7 +5,7 @@ namespace Evvezo.PianoChallenge
     {
         public BonusType bonusType;
         public Transform objMove;
-        public override void Press(TouchCover _touchCover)
+        public override void Press(TouchCover touchCover)
         {
             // Clearing isClickable before anything else makes later touches on this tile return
             // here, so the bonus is awarded once.

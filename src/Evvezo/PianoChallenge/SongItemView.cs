@@ -244,9 +244,9 @@ namespace Evvezo.PianoChallenge
                 else if (isPremiumSong)
                 {
                     // Integer division, so a price of 25 costs 12.
-                    var starCost = isDiscountSong ? song.pricePrimary / 2 : song.pricePrimary;
+                    var price = isDiscountSong ? song.pricePrimary / 2 : song.pricePrimary;
 
-                    priceRuby.text = "x " + starCost;
+                    priceRuby.text = "x " + price;
                 }
                 else
                 {

@@ -12,9 +12,9 @@ namespace Evvezo.PianoChallenge
     {
         public string fbId;
         public string userName;
-        public int totalGrown;
+        public int totalCrown;
         public int totalStar;
-        public string linlAvatar;
+        public string linkAvatar;
         public Sprite avatar;
     }
 }
