@@ -31,16 +31,16 @@ namespace Evvezo
         {
             get
             {
-                return socialEventVersion < (GameManager.Instance.GameConfigs.socialEventVersion) ;
+                return socialEventVersion < GameManager.Instance.GameConfigs.socialEventVersion ;
             }
             set
             {
                 if (!value && SocialNotifiable)
                 {
-                    PlayerPrefs.SetInt(SOCIAL_EVENT_VERSION, (GameManager.Instance.GameConfigs.socialEventVersion));
+                    PlayerPrefs.SetInt(SOCIAL_EVENT_VERSION, GameManager.Instance.GameConfigs.socialEventVersion);
                     PlayerPrefs.Save();
                 }
-                socialEventVersion = (GameManager.Instance.GameConfigs.socialEventVersion);
+                socialEventVersion = GameManager.Instance.GameConfigs.socialEventVersion;
             }
         }
 
@@ -48,17 +48,17 @@ namespace Evvezo
         {
             get
             {
-                return iapEventVersion < (GameManager.Instance.GameConfigs.iapEventVersion);
+                return iapEventVersion < GameManager.Instance.GameConfigs.iapEventVersion;
             }
             set
             {
                 if (!value && IapNotifiable)
                 {
-                    PlayerPrefs.SetInt(IAP_EVENT_VERSION, (GameManager.Instance.GameConfigs.iapEventVersion));
+                    PlayerPrefs.SetInt(IAP_EVENT_VERSION, GameManager.Instance.GameConfigs.iapEventVersion);
                     PlayerPrefs.Save();
                 }
 
-                iapEventVersion = (GameManager.Instance.GameConfigs.iapEventVersion);
+                iapEventVersion = GameManager.Instance.GameConfigs.iapEventVersion;
             }
         }
 

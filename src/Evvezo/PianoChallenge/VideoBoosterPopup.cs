@@ -94,8 +94,7 @@ namespace Evvezo.PianoChallenge
                     break;
             }
             // Announced after the counts change, so listeners read the updated values.
-            var message = new Message(MessageBusType.BoosterChanged);
-            MessageBus.Annouce(message);
+            MessageBus.Annouce(new Message(MessageBusType.BoosterChanged));
             CloseThisPopUp();
         }
     }
