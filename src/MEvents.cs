@@ -31,7 +31,7 @@ public class M_S_Move_To_Game_Play : M_S_Base {
 
     public override void Process() {
         action.data = this;
-        MessageBus.Annouce(action);
+        MessageBus.Announce(action);
     }
 }
 
@@ -69,7 +69,7 @@ public class M_S_Sync_Room_Status : M_S_Base {
 
     public override void Process() {
         action.data = this;
-        MessageBus.Annouce(action);
+        MessageBus.Announce(action);
     }
 }
 
@@ -103,7 +103,7 @@ public class M_S_Ready_Play_Room : M_S_Base {
 
     public override void Process() {
         action.data = this;
-        MessageBus.Annouce(action);
+        MessageBus.Announce(action);
     }
 }
 
@@ -131,7 +131,7 @@ public class M_S_Room_Error_To_Play : M_S_Base {
 
     public override void Process() {
         action.data = this;
-        MessageBus.Annouce(action);
+        MessageBus.Announce(action);
     }
 }
 
@@ -159,7 +159,7 @@ public class M_S_KickOff_Room : M_S_Base {
 
     public override void Process() {
         action.data = this;
-        MessageBus.Annouce(action);
+        MessageBus.Announce(action);
     }
 }
 
@@ -194,7 +194,7 @@ public class M_S_Chat_Room : M_S_Base {
         action.data = this;
         if (AvNetworkManager.Instance.RoomId.Equals(room_id))
         {
-            MessageBus.Annouce(action);
+            MessageBus.Announce(action);
         }
         else
         {
@@ -241,7 +241,7 @@ public class M_S_SyncUserBehavior : M_S_Base {
         action.data = this;
         if (AvNetworkManager.Instance.RoomId.Equals(room_id))
         {
-            MessageBus.Annouce(action);
+            MessageBus.Announce(action);
         }
     }
 }
@@ -276,7 +276,7 @@ public class M_S_Finish : M_S_Base {
 
         if (AvNetworkManager.Instance.RoomId.Equals(room_id))
         {
-            MessageBus.Annouce(action);
+            MessageBus.Announce(action);
         }
         else {
 			Debug.LogError("M_S_Finish Ignore because not in newest user room:" + room_id + "," + AvNetworkManager.Instance.RoomId);

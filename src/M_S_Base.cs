@@ -21,7 +21,7 @@ public class M_S_HasError : M_S_Base
 {
     public override void Process()
     {
-        MessageBus.Annouce(new Message(MessageBusType.Evt_HasError, this));
+        MessageBus.Announce(new Message(MessageBusType.Evt_HasError, this));
     }
 }
 
@@ -41,6 +41,6 @@ public class M_S_Join_Room_Status : M_S_Base
 
     public override void Process()
     {
-        MessageBus.Annouce(new Message(MessageBusType.Evt_Room_Join_Status, this));
+        MessageBus.Announce(new Message(MessageBusType.Evt_Room_Join_Status, this));
     }
 }

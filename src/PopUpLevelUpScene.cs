@@ -101,7 +101,7 @@ public class PopUpLevelUpScene : SSController
             SetSongListUnlock(ListLevelUp[0]);
             ListLevelUp.RemoveAt(0);
         }
-        Evvezo.Utils.MessageBus.MessageBus.Annouce(new Evvezo.Utils.MessageBus.Message(MessageBusType.SongUnlocked, newSong));
+        Evvezo.Utils.MessageBus.MessageBus.Announce(new Evvezo.Utils.MessageBus.Message(MessageBusType.SongUnlocked, newSong));
 
     }
     public void DoubleRewardVideo()

@@ -151,7 +151,7 @@ public class ProtobufServerManager : SingletonMono<ProtobufServerManager>
         {
             Debug.LogError("Call disconnect to server");
             isStillConnect = false;
-            MessageBus.Annouce(new Message(MessageBusType.Evt_Online_Disconnect, null));
+            MessageBus.Announce(new Message(MessageBusType.Evt_Online_Disconnect, null));
 
             socket.Disconnect();
             socket.Off();

@@ -321,7 +321,7 @@ public class SongLeaderboardListFriend : SongLeaderboardList
     private void OnLeaderboardLoaded()
     {
         this.loading = false;
-        Evvezo.Utils.MessageBus.MessageBus.Annouce(this.message);
+        Evvezo.Utils.MessageBus.MessageBus.Announce(this.message);
     }
 
     private void PopulateFriendLeaderboard(string songId, List<RecordData> records)

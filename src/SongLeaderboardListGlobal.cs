@@ -153,7 +153,7 @@ public class SongLeaderboardListGlobal : SongLeaderboardList
 	private void OnLeaderboardLoaded()
 	{
 		loading = false;
-		MessageBus.Annouce(message);
+		MessageBus.Announce(message);
 	}
 
 	//---------------------------------------------------------

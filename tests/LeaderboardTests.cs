@@ -138,7 +138,7 @@ namespace Game.Tests
             Assert.True(Part(popup, "requireText").activeSelf);
 
             popup.GetComponent<LeaderBoardPopup>().OpenFriendTab();
-            MessageBus.Annouce(new Message(MessageBusType.FriendsLoaded));
+            MessageBus.Announce(new Message(MessageBusType.FriendsLoaded));
             Host.Step();
             GameObject friends = Part(popup, "friendTab");
             Assert.True(friends.activeSelf);

@@ -178,7 +178,7 @@ namespace Game.Tests
             Assert.Equal(0f, GetField<UISlider>(bar, "lvProgress").value);
 
             ProfileHelper.Instance.AddExpForUser(150, GameManager.Instance.configUserLevel);
-            MessageBus.Annouce(new Message(MessageBusType.ExpIncreased, 150));
+            MessageBus.Announce(new Message(MessageBusType.ExpIncreased, 150));
             Assert.Equal("1", GetField<UILabel>(bar, "lblLevel").text);
             Host.Run(0.6f);
             Assert.Equal("2", GetField<UILabel>(bar, "lblLevel").text);
@@ -186,7 +186,7 @@ namespace Game.Tests
 
             bar.gameObject.SetActive(false);
             ProfileHelper.Instance.AddExpForUser(200, GameManager.Instance.configUserLevel);
-            MessageBus.Annouce(new Message(MessageBusType.UserDataChanged));
+            MessageBus.Announce(new Message(MessageBusType.UserDataChanged));
             Assert.Equal("2", GetField<UILabel>(bar, "lblLevel").text);
             bar.gameObject.SetActive(true);
             Assert.Equal("3", GetField<UILabel>(bar, "lblLevel").text);
@@ -207,7 +207,7 @@ namespace Game.Tests
             Assert.True(GetField<GameObject>(popup, "NoAds").activeSelf);
 
             popup.OnClose();
-            MessageBus.Annouce(new Message(MessageBusType.UserDataChanged));
+            MessageBus.Announce(new Message(MessageBusType.UserDataChanged));
         }
     }
 

@@ -64,7 +64,7 @@ namespace Game.Tests
             Assert.Equal("Piano Keys", title.text);
 
             Localization.Set("Korean", new Dictionary<string, string> { { "Piano", "피아노" } });
-            MessageBus.Annouce(new Message(MessageBusType.LanguageChanged));
+            MessageBus.Announce(new Message(MessageBusType.LanguageChanged));
             Assert.Equal("피아노", title.text);
         }
     }

@@ -46,7 +46,7 @@ namespace Game.Tests
 
             // The rows redraw when the user data changes.
             AdHelper.Instance.SetVIPPassWeek(true);
-            MessageBus.Annouce(new Message(MessageBusType.UserDataChanged));
+            MessageBus.Announce(new Message(MessageBusType.UserDataChanged));
             Assert.False(GetField<GameObject>(rows[3], "lockBG").activeSelf);
         }
 

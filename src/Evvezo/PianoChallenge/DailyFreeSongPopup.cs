@@ -94,7 +94,7 @@ namespace Evvezo.PianoChallenge
 		public void Close()
 		{
 			SingletonMono<SceneManager>.Instance.CloseScene ( );
-			MessageBus.Annouce ( new Message ( MessageBusType.SongUnlocked, DailyRewardManager.Instance.FreeSongLimitedTime ) );
+			MessageBus.Announce ( new Message ( MessageBusType.SongUnlocked, DailyRewardManager.Instance.FreeSongLimitedTime ) );
 		}
 
 	}

@@ -43,8 +43,8 @@ namespace Evvezo.PianoChallenge
             CrossPromotionManager.Instance.Init(GameConfigs.crossPromotions);
             AudioManager.Instance.Initialize();
             AdHelper.Instance.Initialize();
-            IAPManager.Instance.onPurchased += package => MessageBus.Annouce(new Message(MessageBusType.ProductPurchased, (StorePackage)package));
-            IAPManager.Instance.onPurchaseFailed += package => MessageBus.Annouce(new Message(MessageBusType.PurchaseFailed, (StorePackage)package));
+            IAPManager.Instance.onPurchased += package => MessageBus.Announce(new Message(MessageBusType.ProductPurchased, (StorePackage)package));
+            IAPManager.Instance.onPurchaseFailed += package => MessageBus.Announce(new Message(MessageBusType.PurchaseFailed, (StorePackage)package));
             DailyRewardManager.Instance.Init();
 
             // The first launch opens the welcome scene and offers the first reward; later ones open

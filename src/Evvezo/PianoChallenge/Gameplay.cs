@@ -136,7 +136,7 @@ namespace Evvezo.PianoChallenge
                 if (InBattle)
                 {
                     SyncToRoom(GameStatus.GAME_DIE);
-                    MessageBus.Annouce(new Message(MessageBusType.OnMeDieOnline));
+                    MessageBus.Announce(new Message(MessageBusType.OnMeDieOnline));
                     EndPlay();
                 }
                 else if (OnGameOver != null)
@@ -209,7 +209,7 @@ namespace Evvezo.PianoChallenge
             ProfileHelper profile = SingletonMono<ProfileHelper>.Instance;
             List<int> levels = profile.AddExpForUser(score, SingletonMono<GameManager>.Instance.configUserLevel);
             profile.MarkUserDataChanged();
-            MessageBus.Annouce(new Message(MessageBusType.ExpIncreased, score));
+            MessageBus.Announce(new Message(MessageBusType.ExpIncreased, score));
             if (levels.Count > 0)
                 SingletonMono<SceneManager>.Instance.OpenPopup(ProjectConstants.Scenes.LevelUpPopUp, levels);
         }

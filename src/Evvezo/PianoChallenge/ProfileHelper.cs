@@ -249,21 +249,21 @@ namespace Evvezo.PianoChallenge
                     ParseUser.LogOutAsync();
 
                 UnlinkUserData();
-                MessageBus.Annouce(new Message(MessageBusType.FacebookLoggedOut));
+                MessageBus.Announce(new Message(MessageBusType.FacebookLoggedOut));
             }
         }
 
         private void OnLoginFinished()
         {
             isLoggingIn = false;
-            MessageBus.Annouce(MSG_LOGIN_FINISHED);
+            MessageBus.Announce(MSG_LOGIN_FINISHED);
         }
 
         private void OnFBLoggedIn(CallbackFromFacebook cb)
         {
             if (FacebookManager.Instance.IsLogin())
             {
-                MessageBus.Annouce(new Message(MessageBusType.FacebookLoggedIn));
+                MessageBus.Announce(new Message(MessageBusType.FacebookLoggedIn));
                 LinkUserData();
                 return;
             }
@@ -271,12 +271,12 @@ namespace Evvezo.PianoChallenge
             Debug.LogWarning("Log in facebook failed");
         }
 
-        private void AnnouceDataChanged()
+        private void AnnounceDataChanged()
         {
-            MessageBus.Annouce(MSG_DIAMOND_CHANGED);
-            MessageBus.Annouce(MSG_LIFE_CHANGED);
-            MessageBus.Annouce(MSG_STARS_CHANGED);
-            MessageBus.Annouce(MSG_DATA_CHANGED);
+            MessageBus.Announce(MSG_DIAMOND_CHANGED);
+            MessageBus.Announce(MSG_LIFE_CHANGED);
+            MessageBus.Announce(MSG_STARS_CHANGED);
+            MessageBus.Announce(MSG_DATA_CHANGED);
             SingletonMono<SongLeaderboardManager>.Instance.OnUserDataChanged();
         }
 
@@ -323,7 +323,7 @@ namespace Evvezo.PianoChallenge
             {
                 Debug.LogWarning("Achievement data is null or empty when trying to solve user data conflict. Skipping...");
             }
-            AnnouceDataChanged();
+            AnnounceDataChanged();
         }
 
         public void OnFacebookUserDataReceived()
@@ -396,7 +396,7 @@ namespace Evvezo.PianoChallenge
             
             MarkUserDataChanged();
             OnLoginFinished();
-            MessageBus.Annouce(new Message(MessageBusType.UserDataLinked));
+            MessageBus.Announce(new Message(MessageBusType.UserDataLinked));
 
             FacebookManager.Instance.LoadFriends();
         }
@@ -666,7 +666,7 @@ namespace Evvezo.PianoChallenge
                     if (oldLife != value)
                     {
                         MarkUserDataChanged();
-                        MessageBus.Annouce(MSG_LIFE_CHANGED);
+                        MessageBus.Announce(MSG_LIFE_CHANGED);
                     }
                 }
             }
@@ -750,7 +750,7 @@ namespace Evvezo.PianoChallenge
 
                     isCloudDataSaved = false;
 
-                    MessageBus.Annouce(MSG_DIAMOND_CHANGED);
+                    MessageBus.Announce(MSG_DIAMOND_CHANGED);
                 }
             }
         }

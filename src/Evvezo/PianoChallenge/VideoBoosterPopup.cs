@@ -94,7 +94,7 @@ namespace Evvezo.PianoChallenge
                     break;
             }
             // Announced after the counts change, so listeners read the updated values.
-            MessageBus.Annouce(new Message(MessageBusType.BoosterChanged));
+            MessageBus.Announce(new Message(MessageBusType.BoosterChanged));
             CloseThisPopUp();
         }
     }

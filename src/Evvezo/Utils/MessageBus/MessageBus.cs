@@ -32,7 +32,7 @@ namespace Evvezo.Utils.MessageBus
         /// Handlers run in subscription order; one that subscribes or unsubscribes meanwhile takes
         /// effect from the next message.
         /// </summary>
-        public static void Annouce(Message message)
+        public static void Announce(Message message)
         {
             List<Action<Message>> list;
             if (!Instance.handlers.TryGetValue(message.messageType, out list))
