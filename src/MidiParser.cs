@@ -38,15 +38,15 @@ public class MidiParser : MonoBehaviour
             midiFile.MicroSecondsPerQuarterNote = (uint)list[0].Parameters[0];
         }
 
-        levelData.beatsPerMinute = (float)midiFile.BeatsPerMinute;
-        levelData.denominator = (int)midiFile.Denominator;
+        levelData.beatsPerMinute = midiFile.BeatsPerMinute;
+        levelData.denominator = midiFile.Denominator;
         levelData.deltaTickPerQuarterNote = midiFile.MidiHeader.deltaTicksPerQuarterNote;
         levelData.notesData = new Dictionary<int, List<NoteData>>(16);
 
 
         // Seconds per tick. Example: 500000 µs per quarter and 480 ticks per quarter give 0.5 /
         // 480 ≈ 0.00104 s per tick.
-        float tempo = ((float)midiFile.MicroSecondsPerQuarterNote / 1000000.0f) / midiFile.MidiHeader.deltaTicksPerQuarterNote;
+        float tempo = (midiFile.MicroSecondsPerQuarterNote / 1000000.0f) / midiFile.MidiHeader.deltaTicksPerQuarterNote;
         for (int i = 0; i < midiFile.Tracks.Length; i++)
         {
             if (tracksToParse != null && !tracksToParse.Contains(i))
