@@ -23,10 +23,9 @@ public class M_S_Move_To_Game_Play : M_S_Base {
 
     public M_S_Move_To_Game_Play(GeneralEmitFromServer _data) {
         ANNOUCERoomMoveToGameplay announce = _data.an_room_move_to_gplay;
-        RoomServerData room = new RoomServerData(announce.room);
         this.extra = announce.extra;
         this.room_id = announce.room_id;
-        this.room = room;
+        this.room = new RoomServerData(announce.room);
     }
 
     public override void Process() {
