@@ -14,10 +14,9 @@ public class PianoUtils{
     }
 
     public static void DoTweenValueTo(GameObject target, float startValue, float endValue, string updateFunction, string finishFunction, float time = 0.7f, float delay = 0.0f) {
-        float valueNext = startValue;
         // The value moves linearly, and both callbacks are called by name on the target itself.
         iTween.ValueTo(target, iTween.Hash("from", startValue, "to", endValue, "time", time, "easetype", iTween.EaseType.linear,
-            "delay", delay, "onupdatetarget", target, "onupdate", updateFunction, "onupdateparams", valueNext, "oncomplete", finishFunction, "oncompletetarget", target
+            "delay", delay, "onupdatetarget", target, "onupdate", updateFunction, "onupdateparams", startValue, "oncomplete", finishFunction, "oncompletetarget", target
             ));
     }
 }
