@@ -115,7 +115,7 @@ class NotificationManager : Singleton<NotificationManager>
 			pn = db.pns[0];
 			pn.id = FULL_LIFE_PN_ID;
 			pn.targetTimeSSE = secondsSinceEpoch + secondsFromNow;
-			pn.scheduleTimeSSE = (secondsSinceEpoch);
+			pn.scheduleTimeSSE = secondsSinceEpoch;
 			pn.scheduled = true;
 		}
 
@@ -188,7 +188,7 @@ class NotificationManager : Singleton<NotificationManager>
 		if (pn.scheduled)
 		{
 			pn.targetTimeSSE = targetTimeSSE;
-			pn.scheduleTimeSSE = (secondsSinceEpoch);
+			pn.scheduleTimeSSE = secondsSinceEpoch;
 			db.scheduleType = scheduleType;
 		}
 
